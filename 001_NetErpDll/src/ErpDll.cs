@@ -10,7 +10,7 @@ namespace NetErpDll
         /// <summary>
         /// Api's and functions to Create Common Procedures and Function in Server
         /// </summary>
-        private void createCommonProcedure()
+        public void createCommonProcedure()
         {
             // Builds every shared SQL routine as text and hands each to CreateFunction or
             // CreateProcedure; each block picks the MySQL or SQL Server dialect from BackEnd, so

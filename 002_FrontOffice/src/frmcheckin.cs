@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using DateConvert;
 
 using System.Drawing.Drawing2D;
 
@@ -373,9 +372,7 @@ namespace FrontOffice
         
         private void bindfolio()
         {
-            // This goes through Main.globalclass rather than global, unlike the other lookups on
-            // this form.
-            DataSet ds = Main.globalclass.GetDataset("Select ID,Name from FO_Folio_Master", "tbl");
+            DataSet ds = global.GetDataset("Select ID,Name from FO_Folio_Master", "tbl");
 
             this.cboFolio.DisplayMember = "Name";
             this.cboFolio.ValueMember = "ID";

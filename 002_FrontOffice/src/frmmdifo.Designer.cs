@@ -24,6 +24,9 @@ namespace FrontOffice
             this.toolBillModify = new System.Windows.Forms.ToolStripMenuItem();
             this.tooltallyposting = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuExit = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuRebuildDatabase = new System.Windows.Forms.ToolStripMenuItem();
+            this.uOMMasterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnudaybookentry = new System.Windows.Forms.ToolStripMenuItem();
             this.MasterMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRoomTypeMaster = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRoomMaster = new System.Windows.Forms.ToolStripMenuItem();
@@ -152,6 +155,7 @@ namespace FrontOffice
             this.tooluserrole,
             this.toolBillModify,
             this.tooltallyposting,
+            this.mnuRebuildDatabase,
             this.mnuExit});
             this.AdminMenu.ImageTransparentColor = System.Drawing.SystemColors.ActiveBorder;
             this.AdminMenu.Name = "AdminMenu";
@@ -185,6 +189,13 @@ namespace FrontOffice
             this.tooltallyposting.Size = new System.Drawing.Size(234, 26);
             this.tooltallyposting.Text = "Tally Posting";
             this.tooltallyposting.Click += new System.EventHandler(this.tooltallyposting_Click);
+            // 
+            // mnuRebuildDatabase
+            // 
+            this.mnuRebuildDatabase.Name = "mnuRebuildDatabase";
+            this.mnuRebuildDatabase.Size = new System.Drawing.Size(234, 26);
+            this.mnuRebuildDatabase.Text = "Rebuild Database";
+            this.mnuRebuildDatabase.Click += new System.EventHandler(this.mnuRebuildDatabase_Click);
             // 
             // mnuExit
             // 
@@ -264,6 +275,7 @@ namespace FrontOffice
             this.taxTemplateMasterToolStripMenuItem,
             this.settlementDaybookMasterToolStripMenuItem,
             this.geographyMasterToolStripMenuItem,
+            this.uOMMasterToolStripMenuItem,
             this.taxTemplateSettingToolStripMenuItem});
             this.mnuMiscMaster.Name = "mnuMiscMaster";
             this.mnuMiscMaster.Size = new System.Drawing.Size(257, 26);
@@ -289,6 +301,13 @@ namespace FrontOffice
             this.settlementDaybookMasterToolStripMenuItem.Size = new System.Drawing.Size(240, 26);
             this.settlementDaybookMasterToolStripMenuItem.Text = "Payment Mode Master";
             this.settlementDaybookMasterToolStripMenuItem.Click += new System.EventHandler(this.settlementDaybookMasterToolStripMenuItem_Click);
+            // 
+            // uOMMasterToolStripMenuItem
+            // 
+            this.uOMMasterToolStripMenuItem.Name = "uOMMasterToolStripMenuItem";
+            this.uOMMasterToolStripMenuItem.Size = new System.Drawing.Size(240, 26);
+            this.uOMMasterToolStripMenuItem.Text = "UOM Master";
+            this.uOMMasterToolStripMenuItem.Click += new System.EventHandler(this.uOMMasterToolStripMenuItem_Click);
             // 
             // geographyMasterToolStripMenuItem
             // 
@@ -499,10 +518,18 @@ namespace FrontOffice
             // mnuDaysOperation
             // 
             this.mnuDaysOperation.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.mnuchangedate});
+            this.mnuchangedate,
+            this.mnudaybookentry});
             this.mnuDaysOperation.Name = "mnuDaysOperation";
             this.mnuDaysOperation.Size = new System.Drawing.Size(126, 24);
             this.mnuDaysOperation.Text = "Days Operation";
+            // 
+            // mnudaybookentry
+            // 
+            this.mnudaybookentry.Name = "mnudaybookentry";
+            this.mnudaybookentry.Size = new System.Drawing.Size(178, 26);
+            this.mnudaybookentry.Text = "Daybook Entry";
+            this.mnudaybookentry.Click += new System.EventHandler(this.mnudaybookentry_Click);
             // 
             // mnuchangedate
             // 
@@ -1006,6 +1033,9 @@ namespace FrontOffice
         private System.Windows.Forms.ToolTip toolTip;
         private System.Windows.Forms.ToolStripMenuItem mnuconfigsetting;
         private System.Windows.Forms.ToolStripMenuItem mnuExit;
+        private System.Windows.Forms.ToolStripMenuItem mnuRebuildDatabase;
+        private System.Windows.Forms.ToolStripMenuItem uOMMasterToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem mnudaybookentry;
         private System.Windows.Forms.ToolStripMenuItem mnuRoomTypeMaster;
         private System.Windows.Forms.ToolStripMenuItem mnuRoomMaster;
         private System.Windows.Forms.ToolStripMenuItem mnuCompanyMaster;

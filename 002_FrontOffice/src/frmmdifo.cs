@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using System.IO;
 using System.Data;
 using System.Security.Cryptography;
-using DbDll;
+using NetErpDll;
 using System.Net.Http;
 using System.Windows.Forms.VisualStyles;
 using System.Net.Http.Headers;
@@ -83,6 +83,26 @@ namespace FrontOffice
             global.objmain.CancelProgressBar();
         }
 
+        private Exception rebuilderror = null;
+
+        /// <summary>
+        /// The rebuild's worker: creates the common routines through the library, then sets
+        /// threadresponse so that Progressthread ends, also when the rebuild fails.
+        /// </summary>
+        private void updatethread()
+        {
+            rebuilderror = null;
+            try
+            {
+                global.objmain.createCommonProcedure();
+            }
+            catch (Exception ex)
+            {
+                rebuilderror = ex;
+            }
+            threadresponse = true;
+        }
+
         private void mnuRebuildDatabase_Click(object sender, EventArgs e)
         {
             try
@@ -105,6 +125,8 @@ namespace FrontOffice
                 // completion message always follow the wait.
                 Progressthread();
                 threadresponse = true;
+                if (rebuilderror != null)
+                    throw rebuilderror;
                 Application.DoEvents();
 
                 // Makes sure a Pictures folder exists under the server path once the rebuild has

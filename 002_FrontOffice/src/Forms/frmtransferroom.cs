@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace FrontOffice
+{
+    public partial class frmtransferroom : Form
+    {
+        public frmtransferroom()
+        {
+            InitializeComponent();
+        }
+    }
+}
