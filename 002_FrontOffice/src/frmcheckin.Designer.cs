@@ -1184,36 +1184,42 @@ namespace FrontOffice
             // 
             // gRoomNo
             // 
+            this.gRoomNo.CellTemplate = new FrontOffice.GridTextCell();
             this.gRoomNo.HeaderText = "Room No";
             this.gRoomNo.Name = "gRoomNo";
             this.gRoomNo.Width = 70;
             // 
             // MealPlan
             // 
+            this.MealPlan.CellTemplate = new FrontOffice.GridTextCell();
             this.MealPlan.HeaderText = "Meal Plan";
             this.MealPlan.Name = "MealPlan";
             this.MealPlan.Width = 70;
             // 
             // Adult
             // 
+            this.Adult.CellTemplate = new FrontOffice.GridTextCell();
             this.Adult.HeaderText = "Adult";
             this.Adult.Name = "Adult";
             this.Adult.Width = 50;
             // 
             // Child
             // 
+            this.Child.CellTemplate = new FrontOffice.GridTextCell();
             this.Child.HeaderText = "Child";
             this.Child.Name = "Child";
             this.Child.Width = 50;
             // 
             // Rate
             // 
+            this.Rate.CellTemplate = new FrontOffice.GridTextCell();
             this.Rate.HeaderText = "Rate";
             this.Rate.Name = "Rate";
             this.Rate.Width = 80;
             // 
             // TaxTemp
             // 
+            this.TaxTemp.CellTemplate = new FrontOffice.GridTextCell();
             this.TaxTemp.HeaderText = "Tax Template";
             this.TaxTemp.Name = "TaxTemp";
             this.TaxTemp.Width = 150;

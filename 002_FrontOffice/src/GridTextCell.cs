@@ -1,0 +1,20 @@
+using System.Windows.Forms;
+
+namespace FrontOffice
+{
+    /// <summary>
+    /// A text cell that raises CellValueChanged only when its value really changes, as the
+    /// .NET Framework's cell does; Mono's cell raises it on every assignment, so a handler that
+    /// writes back into its own row (check-in room pricing) would call itself without end.
+    /// </summary>
+    public class GridTextCell : DataGridViewTextBoxCell
+    {
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            object old = GetValue(rowIndex);
+            if (old == value || (old != null && old.Equals(value)))
+                return true;
+            return base.SetValue(rowIndex, value);
+        }
+    }
+}

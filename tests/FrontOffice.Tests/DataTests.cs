@@ -1,0 +1,112 @@
+using System;
+using System.Collections;
+using System.Data;
+using System.Data.SqlClient;
+using System.Linq;
+using System.Windows.Forms;
+using NetErpDll;
+using Xunit;
+
+namespace FrontOffice.Tests
+{
+    /// <summary>The program's data access through the SQL Server replacement, and global's rules.</summary>
+    public class DataTests
+    {
+        public DataTests()
+        {
+            Ui.Main();
+        }
+
+        [Fact]
+        public void ParameterizedQueryAndStringPlus()
+        {
+            SqlDataAdapter da = new SqlDataAdapter("select Comp_Name+' - '+Add2 as n from POS_COMP where Comp_Name=@name", global.conn);
+            da.SelectCommand.Parameters.AddWithValue("@name", "Hotel Sagar");
+            DataSet ds = new DataSet();
+            da.Fill(ds);
+            Assert.Equal("Hotel Sagar - Panaji", ds.Tables[0].Rows[0]["n"]);
+            Assert.Equal("REG0001", global.ExecuteScalar("select Reg_No from FO_Config"));
+        }
+
+        [Fact]
+        public void DateLiteralComparesWithStoredDates()
+        {
+            Ui.Sql("insert into FO_Block_Room(Room_No,From_Date,To_Date) values('D1',@p0,@p1)", new DateTime(2026, 3, 30), new DateTime(2026, 4, 1));
+            string on = "select count(*) from FO_Block_Room where Room_No='D1' and From_Date<='{0}' and To_Date>='{0}'";
+            Assert.Equal("1", global.ExecuteScalar(string.Format(on, "2026/04/01")));
+            Assert.Equal("0", global.ExecuteScalar(string.Format(on, "2026/04/02")));
+            DataSet ds = global.GetDataset("select From_Date from FO_Block_Room where Room_No='D1'", "t");
+            Assert.Equal(new DateTime(2026, 3, 30), ds.Tables[0].Rows[0][0]);
+        }
+
+        [Fact]
+        public void BadStatementRaisesSqlException()
+        {
+            Assert.Throws<SqlException>(() => global.GetDataset("select * from NO_SUCH_TABLE", "t"));
+            Assert.Equal("Hotel Sagar", global.objmain.getCompName());
+        }
+
+        [Fact]
+        public void ConnectionCloseTwiceAndReopen()
+        {
+            global.ConnectionClose();
+            global.ConnectionClose();
+            Assert.Equal(ConnectionState.Closed, global.conn.State);
+            global.ConnectionOpen();
+            global.ConnectionOpen();
+            Assert.Equal(ConnectionState.Open, global.conn.State);
+        }
+
+        [Fact]
+        public void GetPrefixUsesTheConfiguredBillPrefix()
+        {
+            Assert.Equal("FB/B77", global.GetPrefix("B77"));
+        }
+
+        [Fact]
+        public void UserRightNeedsTheRightForTheModule()
+        {
+            Ui.Sql("insert into POS_USER_RIGHTS(UID,Rights,Module,Operation) values('CLERK1','CI','F','AD')");
+            Ui.Sql("insert into POS_USER_RIGHTS(UID,Rights,Module,Operation) values('CLERK1','CO','P','AD')");
+            Assert.True(global.objmain.Get_UserRight("CLERK1", "CI", "F", "AD"));
+            Assert.False(global.objmain.Get_UserRight("CLERK1", "RE", "F", "AD"));
+            Assert.False(global.objmain.Get_UserRight("CLERK1", "CO", "F", "AD"));
+            Assert.Equal("ASAPPOS", global.objmain.GetUserAdmin());
+        }
+
+        [Fact]
+        public void CalculateTaxWorksOutValAndDependentTaxLines()
+        {
+            Ui.Sql("insert into POS_TAXCODE(TaxName,TaxType,prnord,Status) values('VAT5',2,9,'I')");
+            Ui.Sql("insert into POS_TAXCODE(TaxName,TaxType,prnord,Status) values('CESS',2,9,'I')");
+            string vat = Ui.Scalar("select ID from POS_TAXCODE where TaxName='VAT5'"), cess = Ui.Scalar("select ID from POS_TAXCODE where TaxName='CESS'");
+            Ui.Sql("insert into POS_TAXSTRUTRN(TaxStruID,TaxSrNo,TaxCodeID,Base,TaxOn,Factor,TaxNo,CalCulatedOn) values(90,1,@p0,100,'Val',5,0,'')", vat);
+            Ui.Sql("insert into POS_TAXSTRUTRN(TaxStruID,TaxSrNo,TaxCodeID,Base,TaxOn,Factor,TaxNo,CalCulatedOn) values(90,2,@p0,100,'Tax',10,1,'B')", cess);
+            string[] lines = global.objmain.CalculateTax("90", "1000", "0", null).Split(Convert.ToChar(2));
+            Assert.Equal(new[] { "VAT5", "50", "1000" }, lines[0].Split(Convert.ToChar(1)));
+            Assert.Equal(new[] { "CESS", "105", "1050" }, lines[1].Split(Convert.ToChar(1)));
+            Assert.Equal("", global.objmain.CalculateTax("90", "1000", "0", new ArrayList { "0" }));
+        }
+
+        [Fact]
+        public void HelpMultiColumnPutsTheColumnsInPlaceOfCharOne()
+        {
+            string picked = null;
+            Ui.Run(() => picked = global.objmain.Help_MultiColumn("select " + Convert.ToChar(1) + " from POS_COMP", new ArrayList { "Add2", "Comp_Name" }, new ArrayList { "Town", "Name" }, "Help", 100, 300, new ArrayList { 80, 80 }),
+                f => f.BeginInvoke(new Action(((frmHelp)f).Choose)));
+            Assert.Equal("Panaji", picked);
+            Ui.Run(() => picked = global.objmain.Help_OneColum("POS_COMP", "Comp_Name", "Add1", "Help", 150, 300, ""), f => f.BeginInvoke(new Action(f.Close)));
+            Assert.Equal("", picked);
+        }
+
+        [Fact]
+        public void CreateFunctionReplacesTheRoutine()
+        {
+            global.objmain.CreateFunction("TestFn", "create function [dbo].[TestFn] (@a int) returns int as begin return 1 end");
+            global.objmain.CreateFunction("TestFn", "create function [dbo].[TestFn] (@a int) returns int as begin return 2 end");
+            global.objmain.CreateFunction("TestFn", "");
+            Assert.Equal("1", Ui.Scalar("select count(*) from sys.objects where name='TestFn'"));
+            Assert.Contains("return 2", Ui.Scalar("select definition from sys.objects where name='TestFn'"));
+        }
+    }
+}
