@@ -34,6 +34,6 @@ CREATE TABLE FO_Checkin_Detail (ID int IDENTITY(1,1) PRIMARY KEY, GR_No nvarchar
 CREATE TABLE FO_Checkin_Pax_Detail (ID int IDENTITY(1,1) PRIMARY KEY, GR_No nvarchar(20), Title nvarchar(20), GuestName nvarchar(100), Address nvarchar(200), Nationality nvarchar(50), Age nvarchar(5), Sex nvarchar(1), Relation nvarchar(30));
 CREATE TABLE FO_Transaction_Head_Mst (Code nvarchar(6) PRIMARY KEY, Name nvarchar(50), Head nvarchar(50), HSN nvarchar(20), ORD int, Status nvarchar(1));
 CREATE TABLE FO_Bill_Mst (ID int IDENTITY(1,1) PRIMARY KEY, Bill_No nvarchar(20), Reg_No nvarchar(20), DT datetime);
-CREATE TABLE FO_BILL_TRN (TRN_RefNo nvarchar(20) PRIMARY KEY, REG_No nvarchar(20), Bill_No nvarchar(20), DT datetime, TRN_Type nvarchar(6), Room_No nvarchar(10), Amount money, Disc float, Tax_Stru nvarchar(10), Status nvarchar(1));
+CREATE TABLE FO_BILL_TRN (TRN_RefNo nvarchar(20) PRIMARY KEY, REG_No nvarchar(20), Bill_No nvarchar(20), DT datetime, TRN_Type nvarchar(6), Room_No nvarchar(10), Amount money, Disc float, Tax_Stru nvarchar(10), MOD_CODE nvarchar(1), Remark nvarchar(100), Status nvarchar(1));
 CREATE TABLE FO_TRN_TAX (TRN_RefNo nvarchar(20), DT datetime, TaxCode int, TaxOnAmt money, TaxAmt money);
 CREATE TABLE FO_REC_TRN (Ref_No nvarchar(20) PRIMARY KEY, GR_No nvarchar(20), Bill_No nvarchar(20), DT datetime, Amount money, PAY_MODE int, Remark nvarchar(100), Status nvarchar(1));

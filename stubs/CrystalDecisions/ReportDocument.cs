@@ -35,8 +35,10 @@ namespace CrystalDecisions.CrystalReports.Engine
             sources.Add(source);
         }
 
+        /// <summary>Writes the report as text into the file, making its folder when missing.</summary>
         public void ExportToDisk(ExportFormatType format, string fileName)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(Path.GetFullPath(fileName)));
             File.WriteAllText(fileName, ToText());
         }
 

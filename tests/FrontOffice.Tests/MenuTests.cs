@@ -114,5 +114,15 @@ namespace FrontOffice.Tests
             }
             Ui.Sql("update FO_Checkin_Detail set Status='O' where GR_No like 'GL%'");
         }
+
+        [Fact]
+        public void ExitClosesTheConnectionAndTheMainWindow()
+        {
+            Ui.Click(main, "mnuExit");
+            Application.DoEvents();
+            Assert.True(main.IsDisposed || !main.Visible);
+            Assert.Equal(ConnectionState.Closed, global.conn.State);
+            Assert.Null(Application.OpenForms["frmmdifo"]);
+        }
     }
 }
