@@ -42,6 +42,10 @@ namespace FrontOffice
             this.cbocity = new System.Windows.Forms.ComboBox();
             this.label9 = new System.Windows.Forms.Label();
             this.cboState = new System.Windows.Forms.ComboBox();
+            this.label42 = new System.Windows.Forms.Label();
+            this.txtgstno = new System.Windows.Forms.TextBox();
+            this.label20 = new System.Windows.Forms.Label();
+            this.txtRefNo = new System.Windows.Forms.TextBox();
             this.label10 = new System.Windows.Forms.Label();
             this.cbocountry = new System.Windows.Forms.ComboBox();
             this.label11 = new System.Windows.Forms.Label();
@@ -62,10 +66,6 @@ namespace FrontOffice
             this.cboIdtype = new System.Windows.Forms.ComboBox();
             this.label24 = new System.Windows.Forms.Label();
             this.txtIDNo = new System.Windows.Forms.TextBox();
-            this.label42 = new System.Windows.Forms.Label();
-            this.txtgstno = new System.Windows.Forms.TextBox();
-            this.label20 = new System.Windows.Forms.Label();
-            this.txtRefNo = new System.Windows.Forms.TextBox();
             this.txtGuestID = new System.Windows.Forms.TextBox();
             this.groupBox4 = new System.Windows.Forms.GroupBox();
             this.picPhoto = new System.Windows.Forms.PictureBox();
@@ -120,7 +120,7 @@ namespace FrontOffice
             this.txtsearch = new System.Windows.Forms.TextBox();
             this.commands = new System.Windows.Forms.Button();
             this.commandclose = new System.Windows.Forms.Button();
-            this.grdguest = new System.Windows.Forms.DataGridView();
+            this.grdguest = new FrontOffice.GridView();
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.groupBox2 = new System.Windows.Forms.GroupBox();
             this.groupBox3 = new System.Windows.Forms.GroupBox();
@@ -182,14 +182,14 @@ namespace FrontOffice
             // label43
             // 
             this.label43.AutoSize = true;
-            this.label43.Location = new System.Drawing.Point(8, 50);
+            this.label43.Location = new System.Drawing.Point(8, 47);
             this.label43.Name = "label43";
             this.label43.Size = new System.Drawing.Size(95, 18);
             this.label43.Text = "Reservation No";
             // 
             // txtReservationNo
             // 
-            this.txtReservationNo.Location = new System.Drawing.Point(103, 47);
+            this.txtReservationNo.Location = new System.Drawing.Point(103, 44);
             this.txtReservationNo.Name = "txtReservationNo";
             this.txtReservationNo.Size = new System.Drawing.Size(110, 22);
             this.txtReservationNo.TabIndex = 2;
@@ -197,7 +197,7 @@ namespace FrontOffice
             // btnreshelp
             // 
             this.btnreshelp.Enabled = false;
-            this.btnreshelp.Location = new System.Drawing.Point(217, 47);
+            this.btnreshelp.Location = new System.Drawing.Point(217, 44);
             this.btnreshelp.Name = "btnreshelp";
             this.btnreshelp.Size = new System.Drawing.Size(28, 22);
             this.btnreshelp.TabIndex = 3;
@@ -207,7 +207,7 @@ namespace FrontOffice
             // label22
             // 
             this.label22.AutoSize = true;
-            this.label22.Location = new System.Drawing.Point(8, 77);
+            this.label22.Location = new System.Drawing.Point(8, 71);
             this.label22.Name = "label22";
             this.label22.Size = new System.Drawing.Size(95, 18);
             this.label22.Text = "Ref. By";
@@ -219,7 +219,7 @@ namespace FrontOffice
             "Company",
             "OTA/Travel Agent",
             "Reservation"});
-            this.cborefby.Location = new System.Drawing.Point(103, 74);
+            this.cborefby.Location = new System.Drawing.Point(103, 68);
             this.cborefby.Name = "cborefby";
             this.cborefby.Size = new System.Drawing.Size(150, 22);
             this.cborefby.TabIndex = 4;
@@ -228,21 +228,21 @@ namespace FrontOffice
             // label2
             // 
             this.label2.AutoSize = true;
-            this.label2.Location = new System.Drawing.Point(8, 104);
+            this.label2.Location = new System.Drawing.Point(8, 95);
             this.label2.Name = "label2";
             this.label2.Size = new System.Drawing.Size(95, 18);
             this.label2.Text = "Ref. Name";
             // 
             // cborefname
             // 
-            this.cborefname.Location = new System.Drawing.Point(103, 101);
+            this.cborefname.Location = new System.Drawing.Point(103, 92);
             this.cborefname.Name = "cborefname";
             this.cborefname.Size = new System.Drawing.Size(220, 22);
             this.cborefname.TabIndex = 5;
             // 
             // btnrefhelp
             // 
-            this.btnrefhelp.Location = new System.Drawing.Point(327, 101);
+            this.btnrefhelp.Location = new System.Drawing.Point(327, 92);
             this.btnrefhelp.Name = "btnrefhelp";
             this.btnrefhelp.Size = new System.Drawing.Size(28, 22);
             this.btnrefhelp.TabIndex = 6;
@@ -252,21 +252,21 @@ namespace FrontOffice
             // label4
             // 
             this.label4.AutoSize = true;
-            this.label4.Location = new System.Drawing.Point(8, 131);
+            this.label4.Location = new System.Drawing.Point(8, 119);
             this.label4.Name = "label4";
             this.label4.Size = new System.Drawing.Size(95, 18);
             this.label4.Text = "Guest Name";
             // 
             // cboTitle
             // 
-            this.cboTitle.Location = new System.Drawing.Point(103, 128);
+            this.cboTitle.Location = new System.Drawing.Point(103, 116);
             this.cboTitle.Name = "cboTitle";
             this.cboTitle.Size = new System.Drawing.Size(60, 22);
             this.cboTitle.TabIndex = 7;
             // 
             // btntitle
             // 
-            this.btntitle.Location = new System.Drawing.Point(167, 128);
+            this.btntitle.Location = new System.Drawing.Point(167, 116);
             this.btntitle.Name = "btntitle";
             this.btntitle.Size = new System.Drawing.Size(28, 22);
             this.btntitle.TabIndex = 8;
@@ -275,7 +275,7 @@ namespace FrontOffice
             // 
             // txtguestname
             // 
-            this.txtguestname.Location = new System.Drawing.Point(199, 128);
+            this.txtguestname.Location = new System.Drawing.Point(199, 116);
             this.txtguestname.Name = "txtguestname";
             this.txtguestname.Size = new System.Drawing.Size(190, 22);
             this.txtguestname.TabIndex = 9;
@@ -286,7 +286,7 @@ namespace FrontOffice
             // 
             // btnguesthelp
             // 
-            this.btnguesthelp.Location = new System.Drawing.Point(393, 128);
+            this.btnguesthelp.Location = new System.Drawing.Point(393, 116);
             this.btnguesthelp.Name = "btnguesthelp";
             this.btnguesthelp.Size = new System.Drawing.Size(28, 22);
             this.btnguesthelp.TabIndex = 10;
@@ -296,14 +296,14 @@ namespace FrontOffice
             // label5
             // 
             this.label5.AutoSize = true;
-            this.label5.Location = new System.Drawing.Point(8, 158);
+            this.label5.Location = new System.Drawing.Point(8, 143);
             this.label5.Name = "label5";
             this.label5.Size = new System.Drawing.Size(95, 18);
             this.label5.Text = "Company";
             // 
             // cbocompanyName
             // 
-            this.cbocompanyName.Location = new System.Drawing.Point(103, 155);
+            this.cbocompanyName.Location = new System.Drawing.Point(103, 140);
             this.cbocompanyName.Name = "cbocompanyName";
             this.cbocompanyName.Size = new System.Drawing.Size(220, 22);
             this.cbocompanyName.TabIndex = 11;
@@ -311,7 +311,7 @@ namespace FrontOffice
             // 
             // btncomph
             // 
-            this.btncomph.Location = new System.Drawing.Point(327, 155);
+            this.btncomph.Location = new System.Drawing.Point(327, 140);
             this.btncomph.Name = "btncomph";
             this.btncomph.Size = new System.Drawing.Size(28, 22);
             this.btncomph.TabIndex = 12;
@@ -320,7 +320,7 @@ namespace FrontOffice
             // 
             // btncompnew
             // 
-            this.btncompnew.Location = new System.Drawing.Point(359, 155);
+            this.btncompnew.Location = new System.Drawing.Point(359, 140);
             this.btncompnew.Name = "btncompnew";
             this.btncompnew.Size = new System.Drawing.Size(28, 22);
             this.btncompnew.TabIndex = 13;
@@ -329,14 +329,14 @@ namespace FrontOffice
             // label7
             // 
             this.label7.AutoSize = true;
-            this.label7.Location = new System.Drawing.Point(8, 185);
+            this.label7.Location = new System.Drawing.Point(8, 167);
             this.label7.Name = "label7";
             this.label7.Size = new System.Drawing.Size(95, 18);
             this.label7.Text = "Address";
             // 
             // txtAddressLine1
             // 
-            this.txtAddressLine1.Location = new System.Drawing.Point(103, 182);
+            this.txtAddressLine1.Location = new System.Drawing.Point(103, 164);
             this.txtAddressLine1.Name = "txtAddressLine1";
             this.txtAddressLine1.Size = new System.Drawing.Size(320, 22);
             this.txtAddressLine1.TabIndex = 14;
@@ -344,14 +344,14 @@ namespace FrontOffice
             // label17
             // 
             this.label17.AutoSize = true;
-            this.label17.Location = new System.Drawing.Point(8, 212);
+            this.label17.Location = new System.Drawing.Point(8, 191);
             this.label17.Name = "label17";
             this.label17.Size = new System.Drawing.Size(95, 18);
             this.label17.Text = "";
             // 
             // txtAddressLine2
             // 
-            this.txtAddressLine2.Location = new System.Drawing.Point(103, 209);
+            this.txtAddressLine2.Location = new System.Drawing.Point(103, 188);
             this.txtAddressLine2.Name = "txtAddressLine2";
             this.txtAddressLine2.Size = new System.Drawing.Size(320, 22);
             this.txtAddressLine2.TabIndex = 15;
@@ -359,14 +359,14 @@ namespace FrontOffice
             // label8
             // 
             this.label8.AutoSize = true;
-            this.label8.Location = new System.Drawing.Point(8, 239);
+            this.label8.Location = new System.Drawing.Point(8, 215);
             this.label8.Name = "label8";
             this.label8.Size = new System.Drawing.Size(95, 18);
             this.label8.Text = "City";
             // 
             // cbocity
             // 
-            this.cbocity.Location = new System.Drawing.Point(103, 236);
+            this.cbocity.Location = new System.Drawing.Point(103, 212);
             this.cbocity.Name = "cbocity";
             this.cbocity.Size = new System.Drawing.Size(150, 22);
             this.cbocity.TabIndex = 16;
@@ -374,82 +374,112 @@ namespace FrontOffice
             // label9
             // 
             this.label9.AutoSize = true;
-            this.label9.Location = new System.Drawing.Point(8, 266);
+            this.label9.Location = new System.Drawing.Point(8, 239);
             this.label9.Name = "label9";
             this.label9.Size = new System.Drawing.Size(95, 18);
             this.label9.Text = "State";
             // 
             // cboState
             // 
-            this.cboState.Location = new System.Drawing.Point(103, 263);
+            this.cboState.Location = new System.Drawing.Point(103, 236);
             this.cboState.Name = "cboState";
             this.cboState.Size = new System.Drawing.Size(150, 22);
             this.cboState.TabIndex = 17;
             // 
+            // label42
+            // 
+            this.label42.AutoSize = true;
+            this.label42.Location = new System.Drawing.Point(8, 263);
+            this.label42.Name = "label42";
+            this.label42.Size = new System.Drawing.Size(95, 18);
+            this.label42.Text = "GSTIN";
+            // 
+            // txtgstno
+            // 
+            this.txtgstno.Location = new System.Drawing.Point(103, 260);
+            this.txtgstno.Name = "txtgstno";
+            this.txtgstno.Size = new System.Drawing.Size(150, 22);
+            this.txtgstno.TabIndex = 18;
+            // 
+            // label20
+            // 
+            this.label20.AutoSize = true;
+            this.label20.Location = new System.Drawing.Point(8, 287);
+            this.label20.Name = "label20";
+            this.label20.Size = new System.Drawing.Size(95, 18);
+            this.label20.Text = "Booking No";
+            // 
+            // txtRefNo
+            // 
+            this.txtRefNo.Location = new System.Drawing.Point(103, 284);
+            this.txtRefNo.Name = "txtRefNo";
+            this.txtRefNo.Size = new System.Drawing.Size(150, 22);
+            this.txtRefNo.TabIndex = 19;
+            // 
             // label10
             // 
             this.label10.AutoSize = true;
-            this.label10.Location = new System.Drawing.Point(8, 293);
+            this.label10.Location = new System.Drawing.Point(470, 23);
             this.label10.Name = "label10";
-            this.label10.Size = new System.Drawing.Size(95, 18);
+            this.label10.Size = new System.Drawing.Size(85, 18);
             this.label10.Text = "Country";
             // 
             // cbocountry
             // 
-            this.cbocountry.Location = new System.Drawing.Point(103, 290);
+            this.cbocountry.Location = new System.Drawing.Point(555, 20);
             this.cbocountry.Name = "cbocountry";
             this.cbocountry.Size = new System.Drawing.Size(150, 22);
-            this.cbocountry.TabIndex = 18;
+            this.cbocountry.TabIndex = 20;
             // 
             // label11
             // 
             this.label11.AutoSize = true;
-            this.label11.Location = new System.Drawing.Point(8, 320);
+            this.label11.Location = new System.Drawing.Point(470, 47);
             this.label11.Name = "label11";
-            this.label11.Size = new System.Drawing.Size(95, 18);
+            this.label11.Size = new System.Drawing.Size(85, 18);
             this.label11.Text = "Nationality";
             // 
             // cboNationality
             // 
-            this.cboNationality.Location = new System.Drawing.Point(103, 317);
+            this.cboNationality.Location = new System.Drawing.Point(555, 44);
             this.cboNationality.Name = "cboNationality";
             this.cboNationality.Size = new System.Drawing.Size(150, 22);
-            this.cboNationality.TabIndex = 19;
+            this.cboNationality.TabIndex = 21;
             // 
             // label12
             // 
             this.label12.AutoSize = true;
-            this.label12.Location = new System.Drawing.Point(8, 347);
+            this.label12.Location = new System.Drawing.Point(470, 71);
             this.label12.Name = "label12";
-            this.label12.Size = new System.Drawing.Size(95, 18);
+            this.label12.Size = new System.Drawing.Size(85, 18);
             this.label12.Text = "Phone";
             // 
             // txtPhone
             // 
-            this.txtPhone.Location = new System.Drawing.Point(103, 344);
+            this.txtPhone.Location = new System.Drawing.Point(555, 68);
             this.txtPhone.Name = "txtPhone";
             this.txtPhone.Size = new System.Drawing.Size(150, 22);
-            this.txtPhone.TabIndex = 20;
+            this.txtPhone.TabIndex = 22;
             // 
             // label13
             // 
             this.label13.AutoSize = true;
-            this.label13.Location = new System.Drawing.Point(8, 374);
+            this.label13.Location = new System.Drawing.Point(470, 95);
             this.label13.Name = "label13";
-            this.label13.Size = new System.Drawing.Size(95, 18);
+            this.label13.Size = new System.Drawing.Size(85, 18);
             this.label13.Text = "Email";
             // 
             // txtEmail
             // 
-            this.txtEmail.Location = new System.Drawing.Point(103, 371);
+            this.txtEmail.Location = new System.Drawing.Point(555, 92);
             this.txtEmail.Name = "txtEmail";
-            this.txtEmail.Size = new System.Drawing.Size(220, 22);
-            this.txtEmail.TabIndex = 21;
+            this.txtEmail.Size = new System.Drawing.Size(170, 22);
+            this.txtEmail.TabIndex = 23;
             // 
             // label14
             // 
             this.label14.AutoSize = true;
-            this.label14.Location = new System.Drawing.Point(470, 23);
+            this.label14.Location = new System.Drawing.Point(470, 119);
             this.label14.Name = "label14";
             this.label14.Size = new System.Drawing.Size(85, 18);
             this.label14.Text = "D.O.B.";
@@ -457,15 +487,15 @@ namespace FrontOffice
             // mskdob
             // 
             this.mskdob.Mask = "00/00/0000";
-            this.mskdob.Location = new System.Drawing.Point(555, 20);
+            this.mskdob.Location = new System.Drawing.Point(555, 116);
             this.mskdob.Name = "mskdob";
             this.mskdob.Size = new System.Drawing.Size(90, 22);
-            this.mskdob.TabIndex = 22;
+            this.mskdob.TabIndex = 24;
             // 
             // label15
             // 
             this.label15.AutoSize = true;
-            this.label15.Location = new System.Drawing.Point(470, 50);
+            this.label15.Location = new System.Drawing.Point(470, 143);
             this.label15.Name = "label15";
             this.label15.Size = new System.Drawing.Size(85, 18);
             this.label15.Text = "Anniversary";
@@ -473,15 +503,15 @@ namespace FrontOffice
             // mskdom
             // 
             this.mskdom.Mask = "00/00";
-            this.mskdom.Location = new System.Drawing.Point(555, 47);
+            this.mskdom.Location = new System.Drawing.Point(555, 140);
             this.mskdom.Name = "mskdom";
             this.mskdom.Size = new System.Drawing.Size(60, 22);
-            this.mskdom.TabIndex = 23;
+            this.mskdom.TabIndex = 25;
             // 
             // label41
             // 
             this.label41.AutoSize = true;
-            this.label41.Location = new System.Drawing.Point(470, 77);
+            this.label41.Location = new System.Drawing.Point(470, 167);
             this.label41.Name = "label41";
             this.label41.Size = new System.Drawing.Size(85, 18);
             this.label41.Text = "Sex";
@@ -491,91 +521,61 @@ namespace FrontOffice
             this.cbosex.Items.AddRange(new object[] {
             "Male",
             "Female"});
-            this.cbosex.Location = new System.Drawing.Point(555, 74);
+            this.cbosex.Location = new System.Drawing.Point(555, 164);
             this.cbosex.Name = "cbosex";
             this.cbosex.Size = new System.Drawing.Size(90, 22);
-            this.cbosex.TabIndex = 24;
+            this.cbosex.TabIndex = 26;
             // 
             // label16
             // 
             this.label16.AutoSize = true;
-            this.label16.Location = new System.Drawing.Point(470, 104);
+            this.label16.Location = new System.Drawing.Point(470, 191);
             this.label16.Name = "label16";
             this.label16.Size = new System.Drawing.Size(85, 18);
             this.label16.Text = "Age";
             // 
             // txtage
             // 
-            this.txtage.Location = new System.Drawing.Point(555, 101);
+            this.txtage.Location = new System.Drawing.Point(555, 188);
             this.txtage.Name = "txtage";
             this.txtage.Size = new System.Drawing.Size(60, 22);
-            this.txtage.TabIndex = 25;
+            this.txtage.TabIndex = 27;
             // 
             // label39
             // 
             this.label39.AutoSize = true;
-            this.label39.Location = new System.Drawing.Point(470, 131);
+            this.label39.Location = new System.Drawing.Point(470, 215);
             this.label39.Name = "label39";
             this.label39.Size = new System.Drawing.Size(85, 18);
             this.label39.Text = "ID Type";
             // 
             // cboIdtype
             // 
-            this.cboIdtype.Location = new System.Drawing.Point(555, 128);
+            this.cboIdtype.Location = new System.Drawing.Point(555, 212);
             this.cboIdtype.Name = "cboIdtype";
             this.cboIdtype.Size = new System.Drawing.Size(150, 22);
-            this.cboIdtype.TabIndex = 26;
+            this.cboIdtype.TabIndex = 28;
             // 
             // label24
             // 
             this.label24.AutoSize = true;
-            this.label24.Location = new System.Drawing.Point(470, 158);
+            this.label24.Location = new System.Drawing.Point(470, 239);
             this.label24.Name = "label24";
             this.label24.Size = new System.Drawing.Size(85, 18);
             this.label24.Text = "ID No";
             // 
             // txtIDNo
             // 
-            this.txtIDNo.Location = new System.Drawing.Point(555, 155);
+            this.txtIDNo.Location = new System.Drawing.Point(555, 236);
             this.txtIDNo.Name = "txtIDNo";
             this.txtIDNo.Size = new System.Drawing.Size(150, 22);
-            this.txtIDNo.TabIndex = 27;
+            this.txtIDNo.TabIndex = 29;
             this.txtIDNo.KeyDown += new System.Windows.Forms.KeyEventHandler(this.txtIDNo_KeyDown);
-            // 
-            // label42
-            // 
-            this.label42.AutoSize = true;
-            this.label42.Location = new System.Drawing.Point(470, 185);
-            this.label42.Name = "label42";
-            this.label42.Size = new System.Drawing.Size(85, 18);
-            this.label42.Text = "GSTIN";
-            // 
-            // txtgstno
-            // 
-            this.txtgstno.Location = new System.Drawing.Point(555, 182);
-            this.txtgstno.Name = "txtgstno";
-            this.txtgstno.Size = new System.Drawing.Size(150, 22);
-            this.txtgstno.TabIndex = 28;
-            // 
-            // label20
-            // 
-            this.label20.AutoSize = true;
-            this.label20.Location = new System.Drawing.Point(470, 212);
-            this.label20.Name = "label20";
-            this.label20.Size = new System.Drawing.Size(85, 18);
-            this.label20.Text = "Booking No";
-            // 
-            // txtRefNo
-            // 
-            this.txtRefNo.Location = new System.Drawing.Point(555, 209);
-            this.txtRefNo.Name = "txtRefNo";
-            this.txtRefNo.Size = new System.Drawing.Size(150, 22);
-            this.txtRefNo.TabIndex = 29;
             // 
             // txtGuestID
             // 
             this.txtGuestID.Visible = false;
-            this.txtGuestID.Location = new System.Drawing.Point(470, 236);
+            this.txtGuestID.Location = new System.Drawing.Point(470, 260);
             this.txtGuestID.Name = "txtGuestID";
             this.txtGuestID.Size = new System.Drawing.Size(60, 22);
             this.txtGuestID.TabIndex = 30;
@@ -584,7 +584,7 @@ namespace FrontOffice
             // groupBox4
             // 
             this.groupBox4.Controls.Add(this.picPhoto);
-            this.groupBox4.Location = new System.Drawing.Point(470, 263);
+            this.groupBox4.Location = new System.Drawing.Point(756, 282);
             this.groupBox4.Name = "groupBox4";
             this.groupBox4.Size = new System.Drawing.Size(120, 130);
             this.groupBox4.Text = "Photo";
@@ -599,7 +599,7 @@ namespace FrontOffice
             // groupBox5
             // 
             this.groupBox5.Controls.Add(this.picid);
-            this.groupBox5.Location = new System.Drawing.Point(600, 263);
+            this.groupBox5.Location = new System.Drawing.Point(886, 282);
             this.groupBox5.Name = "groupBox5";
             this.groupBox5.Size = new System.Drawing.Size(120, 130);
             this.groupBox5.Text = "ID";
@@ -907,7 +907,7 @@ namespace FrontOffice
             this.DeleteRoom});
             this.grdrooms.Location = new System.Drawing.Point(8, 64);
             this.grdrooms.Name = "grdrooms";
-            this.grdrooms.Size = new System.Drawing.Size(740, 140);
+            this.grdrooms.Size = new System.Drawing.Size(600, 128);
             this.grdrooms.TabIndex = 51;
             this.grdrooms.Enter += new System.EventHandler(this.grdrooms_Enter);
             this.grdrooms.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.grdrooms_CellEnter);
@@ -916,7 +916,7 @@ namespace FrontOffice
             // 
             // btnextrapaxinfo
             // 
-            this.btnextrapaxinfo.Location = new System.Drawing.Point(760, 64);
+            this.btnextrapaxinfo.Location = new System.Drawing.Point(616, 64);
             this.btnextrapaxinfo.Name = "btnextrapaxinfo";
             this.btnextrapaxinfo.Size = new System.Drawing.Size(110, 30);
             this.btnextrapaxinfo.TabIndex = 52;
@@ -925,7 +925,7 @@ namespace FrontOffice
             // 
             // btnguesthistory
             // 
-            this.btnguesthistory.Location = new System.Drawing.Point(760, 100);
+            this.btnguesthistory.Location = new System.Drawing.Point(616, 100);
             this.btnguesthistory.Name = "btnguesthistory";
             this.btnguesthistory.Size = new System.Drawing.Size(110, 30);
             this.btnguesthistory.TabIndex = 53;
@@ -1070,6 +1070,10 @@ namespace FrontOffice
             this.groupBox1.Controls.Add(this.cbocity);
             this.groupBox1.Controls.Add(this.label9);
             this.groupBox1.Controls.Add(this.cboState);
+            this.groupBox1.Controls.Add(this.label42);
+            this.groupBox1.Controls.Add(this.txtgstno);
+            this.groupBox1.Controls.Add(this.label20);
+            this.groupBox1.Controls.Add(this.txtRefNo);
             this.groupBox1.Controls.Add(this.label10);
             this.groupBox1.Controls.Add(this.cbocountry);
             this.groupBox1.Controls.Add(this.label11);
@@ -1090,16 +1094,10 @@ namespace FrontOffice
             this.groupBox1.Controls.Add(this.cboIdtype);
             this.groupBox1.Controls.Add(this.label24);
             this.groupBox1.Controls.Add(this.txtIDNo);
-            this.groupBox1.Controls.Add(this.label42);
-            this.groupBox1.Controls.Add(this.txtgstno);
-            this.groupBox1.Controls.Add(this.label20);
-            this.groupBox1.Controls.Add(this.txtRefNo);
             this.groupBox1.Controls.Add(this.txtGuestID);
-            this.groupBox1.Controls.Add(this.groupBox4);
-            this.groupBox1.Controls.Add(this.groupBox5);
             this.groupBox1.Location = new System.Drawing.Point(8, 4);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(740, 410);
+            this.groupBox1.Size = new System.Drawing.Size(740, 318);
             this.groupBox1.Text = "Guest Details";
             // 
             // groupBox2
@@ -1151,9 +1149,9 @@ namespace FrontOffice
             this.groupBox3.Controls.Add(this.grdrooms);
             this.groupBox3.Controls.Add(this.btnextrapaxinfo);
             this.groupBox3.Controls.Add(this.btnguesthistory);
-            this.groupBox3.Location = new System.Drawing.Point(8, 418);
+            this.groupBox3.Location = new System.Drawing.Point(8, 326);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(880, 212);
+            this.groupBox3.Size = new System.Drawing.Size(740, 200);
             this.groupBox3.Text = "Rooms";
             this.groupBox3.Paint += new System.Windows.Forms.PaintEventHandler(this.groupBox3_Paint);
             // 
@@ -1284,8 +1282,10 @@ namespace FrontOffice
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1154, 638);
+            this.ClientSize = new System.Drawing.Size(1154, 532);
             this.Controls.Add(this.pnlguest);
+            this.Controls.Add(this.groupBox4);
+            this.Controls.Add(this.groupBox5);
             this.Controls.Add(this.groupBox1);
             this.Controls.Add(this.groupBox2);
             this.Controls.Add(this.groupBox3);

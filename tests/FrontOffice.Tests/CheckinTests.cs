@@ -68,7 +68,9 @@ namespace FrontOffice.Tests
             C<Button>(f, "commands").PerformClick();
             DataGridView grid = C<DataGridView>(f, "grdguest");
             Assert.Equal("Acme Travels", grid.Rows[0].Cells[3].Value);
-            Ui.Call(f, "grdguest_RowHeaderMouseClick", grid, new DataGridViewCellMouseEventArgs(-1, 0, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0)));
+            System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(-1, 0, false);
+            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) });
             Assert.Equal("Asha Rao", C<TextBox>(f, "txtguestname").Text);
             Assert.Equal("Female", C<ComboBox>(f, "cbosex").Text);
             Assert.Equal("Acme Travels", C<ComboBox>(f, "cbocompanyName").Text);

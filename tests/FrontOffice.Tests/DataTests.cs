@@ -72,6 +72,7 @@ namespace FrontOffice.Tests
             Assert.False(global.objmain.Get_UserRight("CLERK1", "RE", "F", "AD"));
             Assert.False(global.objmain.Get_UserRight("CLERK1", "CO", "F", "AD"));
             Assert.Equal("ASAPPOS", global.objmain.GetUserAdmin());
+            Assert.Equal("1#1", global.objmain.Decrypt_Password(Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("1#1"))));
         }
 
         [Fact]

@@ -1,3 +1,4 @@
+using System;
 using System.Windows.Forms;
 
 namespace FrontOffice
@@ -15,6 +16,21 @@ namespace FrontOffice
             if (old == value || (old != null && old.Equals(value)))
                 return true;
             return base.SetValue(rowIndex, value);
+        }
+    }
+
+    /// <summary>
+    /// A grid that raises RowHeaderMouseClick for a click in a row header under Mono too, whose
+    /// grid leaves that event out (the .NET Framework's grid raises it itself).
+    /// </summary>
+    public class GridView : DataGridView
+    {
+        protected override void OnMouseClick(MouseEventArgs e)
+        {
+            base.OnMouseClick(e);
+            HitTestInfo hit = HitTest(e.X, e.Y);
+            if (Type.GetType("Mono.Runtime") != null && hit.Type == DataGridViewHitTestType.RowHeader)
+                OnRowHeaderMouseClick(new DataGridViewCellMouseEventArgs(-1, hit.RowIndex, e.X, e.Y, e));
         }
     }
 }
