@@ -15,7 +15,7 @@ grep -q listening "$work/server.log" || { cat "$work/server.log"; exit 1; }
 packages=$(dotnet nuget locals global-packages -l | sed "s/^global-packages: //")
 cd tests/FrontOffice.Tests/bin/Debug/net48
 status=0
-xvfb-run -a -s "-screen 0 1366x768x24" mono $MONO_TRACE "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe FrontOffice.Tests.dll -noshadow -parallel none -xml "$work/results.xml" || status=$?
+xvfb-run -a -s "-screen 0 1366x768x24" mono "$packages"/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe FrontOffice.Tests.dll -noshadow -parallel none -xml "$work/results.xml" || status=$?
 python3 - "$work/results.xml" <<'PY' || true
 import sys, xml.etree.ElementTree as et
 a = et.parse(sys.argv[1]).getroot().find('assembly')

@@ -12,8 +12,7 @@ namespace FrontOffice
     {
         protected override bool SetValue(int rowIndex, object value)
         {
-            object old = GetValue(rowIndex);
-            if (old == value || (old != null && old.Equals(value)))
+            if (Equals(GetValue(rowIndex), value))
                 return true;
             return base.SetValue(rowIndex, value);
         }

@@ -67,7 +67,7 @@ namespace SqlServer
                         Tds o = new Tds();
                         if (type == 0x12) PreLogin(o);
                         else if (type == 0x10) Login(o);
-                        else if (type == 0x01) Batch(o, Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)));
+                        else if (type == 0x01) Execute(o, Encoding.Unicode.GetString(msg, Headers(msg), msg.Length - Headers(msg)), null, 0xFD);
                         else if (type == 0x03) Rpc(o, msg);
                         else if (type == 0x06) o.Done(0xFD, 0x20, 0, 0);
                         else if (type == 0x0E) o.Done(0xFD, 0, 0, 0);
@@ -166,11 +166,6 @@ namespace SqlServer
 
         // ---------------- requests ----------------
 
-        static void Batch(Tds o, string sql)
-        {
-            Execute(o, sql, null, 0xFD);
-        }
-
         static void Rpc(Tds o, byte[] msg)
         {
             Reader r = new Reader(msg, Headers(msg));
@@ -206,13 +201,13 @@ namespace SqlServer
                 try
                 {
                     foreach (string stmt in stmts)
-                        Run(stmt, values, o == null ? null : new Action<SqliteDataReader, int>((rd, n) => Result(o, rd, n, doneToken)));
+                        Run(stmt, values, (rd, n) => Result(o, rd, n, doneToken));
                     if (doneToken == 0xFD) o.Done(0xFD, 0, 0, 0);
                 }
                 catch (Exception ex)
                 {
                     o.Error(ex is SqliteException se ? se.Message.Replace("SQLite Error " + se.SqliteErrorCode + ": ", "") : ex.Message);
-                    o.Done(doneToken == 0xFD ? (byte)0xFD : doneToken, 0x02, 0, 0);
+                    o.Done(doneToken, 0x02, 0, 0);
                 }
             }
         }
@@ -323,6 +318,7 @@ namespace SqlServer
         static string Translate(string sql)
         {
             StringBuilder b = new StringBuilder();
+            bool createTable = Regex.IsMatch(sql, @"^\s*create\s+table", RegexOptions.IgnoreCase);
             List<string> tokens = new List<string>();
             int i = 0;
             while (i < sql.Length)
@@ -351,7 +347,7 @@ namespace SqlServer
                 {
                     t = Regex.Replace(t, @"getdate\s*\(\s*\)", "datetime('now','localtime')", RegexOptions.IgnoreCase);
                     t = Regex.Replace(t, @"\bint\s+identity\s*\(\s*\d+\s*,\s*\d+\s*\)(\s+not\s+null)?(\s+primary\s+key)?", "INTEGER PRIMARY KEY AUTOINCREMENT", RegexOptions.IgnoreCase);
-                    if (Regex.IsMatch(t, @"^\s*create\s+table", RegexOptions.IgnoreCase) || (k > 0 && Regex.IsMatch(string.Concat(tokens.GetRange(0, k)), @"^\s*create\s+table", RegexOptions.IgnoreCase)))
+                    if (createTable)
                         t = Regex.Replace(t, @"\b(n?varchar|n?char)\s*\(\s*\d+\s*\)", "$0 COLLATE NOCASE", RegexOptions.IgnoreCase);
                     // '+' beside a string literal joins strings in T-SQL.
                     if (k > 0 && tokens[k - 1].StartsWith("'")) t = Regex.Replace(t, @"^(\s*)\+", "$1||");

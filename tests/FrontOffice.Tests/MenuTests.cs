@@ -19,7 +19,7 @@ namespace FrontOffice.Tests
         {
             ErpDll admin = global.objmain;
             Ui.Sql("insert into POS_USER(UID,User_Name,User_Typ,Status) values('CLERK2','Clerk',0,'A')");
-            global.objmain = new ErpDll(global.conn.ConnectionString.Contains("Password") ? global.conn.ConnectionString : System.Configuration.ConfigurationManager.ConnectionStrings["FrontOffice"].ConnectionString, "CLERK2", 1, 1, "SQLSERVER");
+            global.objmain = new ErpDll(System.Configuration.ConfigurationManager.ConnectionStrings["FrontOffice"].ConnectionString, "CLERK2", 1, 1, "SQLSERVER");
             try
             {
                 Assert.Equal(new[] { "Permission" }, Ui.Run(() => Ui.Click(main, "toolpaidout")));

@@ -84,20 +84,22 @@ namespace FrontOffice.Tests
             Field<ToolStripMenuItem>(owner, item).PerformClick();
         }
 
-        public static void Sql(string sql, params object[] values)
+        static SqlCommand Command(string sql, object[] values)
         {
             SqlCommand cmd = new SqlCommand(sql, global.conn);
             for (int k = 0; k < values.Length; k++)
                 cmd.Parameters.AddWithValue("@p" + k, values[k] ?? DBNull.Value);
-            cmd.ExecuteNonQuery();
+            return cmd;
+        }
+
+        public static void Sql(string sql, params object[] values)
+        {
+            Command(sql, values).ExecuteNonQuery();
         }
 
         public static string Scalar(string sql, params object[] values)
         {
-            SqlCommand cmd = new SqlCommand(sql, global.conn);
-            for (int k = 0; k < values.Length; k++)
-                cmd.Parameters.AddWithValue("@p" + k, values[k] ?? DBNull.Value);
-            return Convert.ToString(cmd.ExecuteScalar());
+            return Convert.ToString(Command(sql, values).ExecuteScalar());
         }
     }
 }
