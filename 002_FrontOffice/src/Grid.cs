@@ -19,6 +19,18 @@ namespace FrontOffice
     }
 
     /// <summary>
+    /// A check box cell that holds a "True" or "False" string as the bool it names: Mono's cell
+    /// paints and toggles only bool values (the .NET Framework's converts the string itself).
+    /// </summary>
+    public class GridCheckCell : DataGridViewCheckBoxCell
+    {
+        protected override bool SetValue(int rowIndex, object value)
+        {
+            return base.SetValue(rowIndex, value is string ? (object)Convert.ToBoolean(value) : value);
+        }
+    }
+
+    /// <summary>
     /// A grid that raises RowHeaderMouseClick for a click in a row header under Mono too, whose
     /// grid leaves that event out (the .NET Framework's grid raises it itself).
     /// </summary>

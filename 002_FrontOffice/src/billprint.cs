@@ -16,9 +16,9 @@ namespace FrontOffice
     {
         /// <summary>
         /// Format 2 lists each charge as a debit row, then its stored tax rows, then every payment
-        /// as a credit row, all in one running list. The subtotal is charges plus tax minus
-        /// payments, and it is also used as the bill amount. It returns false on any exception
-        /// without showing a message.
+        /// as a credit row, all in one running list. The subtotal is charges plus tax, and it is
+        /// also used as the bill amount; the balance is that less the payments. It returns false
+        /// on any exception without showing a message.
         /// </summary>
         public bool PrintBillFormat2(string regno, string BillNo,bool show)
         {
@@ -217,10 +217,8 @@ namespace FrontOffice
                     dr4["credit"] = dr5["Amount"].ToString();
                     dr4["refno"] = dr5["ref_No"].ToString();
                     dr4["sn"] = i;
-                    // Payments are subtracted from subtotal, and the same total is counted again
-                    // in advance. For example, charges of 1180 and a payment of 500 give a
-                    // subtotal of 680 and a balance of 180.
-                    subtotal -= Convert.ToDouble(dr5["Amount"]);
+                    // Payments add up in advance. For example, charges of 1180 and a payment of
+                    // 500 give a bill amount of 1180 and a balance of 680.
                     dt2.Rows.Add(dr4);
                     advance += Convert.ToDouble(dr5["Amount"]);
                 }

@@ -142,8 +142,7 @@ namespace FrontOffice
                 txtRefNo.Text = rw["Booking_No"].ToString();
                 cboVisitPurpose.Text = rw["Visit_Purpose"].ToString();
                 txtAboutCheckin.Text = rw["Remark"].ToString();
-                // Relies on txtGuestID already holding this guest's ID, because fillguestdetail
-                // reads the guest from that box.
+                txtGuestID.Text = rw["GuestID"].ToString();
                 fillguestdetail();
             }
 
@@ -407,10 +406,11 @@ namespace FrontOffice
             {
                 if (e.KeyCode == Keys.Return)
                 {
-                    // The guest is reloaded from the ID already in txtGuestID, not from the
-                    // selected row. Having no selection throws, and the catch ignores it.
+                    // The guest is loaded from the selected row. Having no selection throws, and
+                    // the catch ignores it.
                     if (grdguest.SelectedRows[0].Cells[0].Value != null)
                     {
+                        txtGuestID.Text = grdguest.SelectedRows[0].Cells[0].Value.ToString();
                         fillguestdetail();
                         txtguestname.Focus();
                         pnlguest.Visible = false;
@@ -685,8 +685,7 @@ namespace FrontOffice
 
                 foreach (DataRow rw in ds.Tables[0].Rows)
                 {
-                    // dt, tariff and mp are declared outside the guest loop. Each guest overwrites
-                    // them only when that guest has check-in rows.
+                    dt = ""; tariff = ""; mp = "";
                     DataSet ds1 = getdatasetbyvalue("Select * from FO_Checkin_Detail where GuestID=@GuestID", "@GuestID", rw["ID"].ToString());
                     foreach (DataRow rw1 in ds1.Tables[0].Rows)
                     {
@@ -709,6 +708,7 @@ namespace FrontOffice
                 DataSet ds = global.GetDataset("select * from POS_Guest where Phone like '%" + txtsearch.Text.Replace("'", "''") + "%'", "tbl");
                 foreach (DataRow rw in ds.Tables[0].Rows)
                 {
+                    dt = ""; tariff = ""; mp = "";
                     DataSet ds1 = getdatasetbyvalue("Select * from FO_Checkin_Detail where GuestID=@GuestID", "@GuestID", rw["ID"].ToString());
                     foreach (DataRow rw1 in ds1.Tables[0].Rows)
                     {
@@ -734,6 +734,7 @@ namespace FrontOffice
 
                 foreach (DataRow rw in ds.Tables[0].Rows)
                 {
+                    dt = ""; tariff = ""; mp = "";
                     DataSet ds1 = getdatasetbyvalue("Select * from FO_Checkin_Detail where GuestID=@GuestID", "@GuestID", rw["ID"].ToString());
                     foreach (DataRow rw1 in ds1.Tables[0].Rows)
                     {

@@ -27,6 +27,10 @@ namespace FrontOffice
             this.mnuRebuildDatabase = new System.Windows.Forms.ToolStripMenuItem();
             this.uOMMasterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mnudaybookentry = new System.Windows.Forms.ToolStripMenuItem();
+            this.detailToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.tooltransactionchecklistdetail = new System.Windows.Forms.ToolStripMenuItem();
+            this.detailedTransactionReprintToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.toolLaundrySales = new System.Windows.Forms.ToolStripMenuItem();
             this.MasterMenu = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRoomTypeMaster = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuRoomMaster = new System.Windows.Forms.ToolStripMenuItem();
@@ -334,6 +338,7 @@ namespace FrontOffice
             this.mnuReceiptEntry,
             this.toolpaidout,
             this.mnuTransactionPosting,
+            this.detailToolStripMenuItem,
             this.updateInformationToolStripMenuItem,
             this.tooltransfertransaction,
             this.roomSplitToolStripMenuItem,
@@ -411,6 +416,13 @@ namespace FrontOffice
             this.mnuTransactionPosting.Size = new System.Drawing.Size(400, 26);
             this.mnuTransactionPosting.Text = "Transaction Posting";
             this.mnuTransactionPosting.Click += new System.EventHandler(this.mnuTransactionPosting_Click);
+            // 
+            // detailToolStripMenuItem
+            // 
+            this.detailToolStripMenuItem.Name = "detailToolStripMenuItem";
+            this.detailToolStripMenuItem.Size = new System.Drawing.Size(400, 26);
+            this.detailToolStripMenuItem.Text = "Transaction Posting Detail";
+            this.detailToolStripMenuItem.Click += new System.EventHandler(this.detailToolStripMenuItem_Click);
             // 
             // updateInformationToolStripMenuItem
             // 
@@ -607,6 +619,7 @@ namespace FrontOffice
             this.receiptReprintToolStripMenuItem,
             this.toolcformprint,
             this.tooltransactionprint,
+            this.detailedTransactionReprintToolStripMenuItem,
             this.toolReservationPrint});
             this.documentPrintToolStripMenuItem.Name = "documentPrintToolStripMenuItem";
             this.documentPrintToolStripMenuItem.Size = new System.Drawing.Size(259, 26);
@@ -646,6 +659,13 @@ namespace FrontOffice
             this.tooltransactionprint.Size = new System.Drawing.Size(233, 26);
             this.tooltransactionprint.Text = "Transaction Print";
             this.tooltransactionprint.Click += new System.EventHandler(this.tooltransactionprint_Click);
+            // 
+            // detailedTransactionReprintToolStripMenuItem
+            // 
+            this.detailedTransactionReprintToolStripMenuItem.Name = "detailedTransactionReprintToolStripMenuItem";
+            this.detailedTransactionReprintToolStripMenuItem.Size = new System.Drawing.Size(233, 26);
+            this.detailedTransactionReprintToolStripMenuItem.Text = "Detailed Transaction Reprint";
+            this.detailedTransactionReprintToolStripMenuItem.Click += new System.EventHandler(this.detailedTransactionReprintToolStripMenuItem_Click);
             // 
             // toolreservationreport
             // 
@@ -722,7 +742,8 @@ namespace FrontOffice
             this.totalCollectionReportToolStripMenuItem,
             this.tariffDifferenceReportToolStripMenuItem,
             this.toolotatravelagentwisesale,
-            this.toolCompanyWiseReceiptLedger});
+            this.toolCompanyWiseReceiptLedger,
+            this.toolLaundrySales});
             this.auditReportToolStripMenuItem.Name = "auditReportToolStripMenuItem";
             this.auditReportToolStripMenuItem.Size = new System.Drawing.Size(259, 26);
             this.auditReportToolStripMenuItem.Text = "Audit Report";
@@ -804,11 +825,19 @@ namespace FrontOffice
             this.toolCompanyWiseReceiptLedger.Text = "Company Wise Receipt/Payment Ledger";
             this.toolCompanyWiseReceiptLedger.Click += new System.EventHandler(this.toolCompanyWiseReceiptLedger_Click);
             // 
+            // toolLaundrySales
+            // 
+            this.toolLaundrySales.Name = "toolLaundrySales";
+            this.toolLaundrySales.Size = new System.Drawing.Size(357, 26);
+            this.toolLaundrySales.Text = "Laundry Sales Report";
+            this.toolLaundrySales.Click += new System.EventHandler(this.toolLaundrySales_Click);
+            // 
             // miscReportsToolStripMenuItem
             // 
             this.miscReportsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.roomOccupancyAnalysisToolStripMenuItem,
             this.tooltransactionchecklist,
+            this.tooltransactionchecklistdetail,
             this.pendingBillReportToolStripMenuItem,
             this.dailyPostingReportToolStripMenuItem,
             this.toolhousekeepingreport});
@@ -829,6 +858,13 @@ namespace FrontOffice
             this.tooltransactionchecklist.Size = new System.Drawing.Size(265, 26);
             this.tooltransactionchecklist.Text = "Transaction Checklist";
             this.tooltransactionchecklist.Click += new System.EventHandler(this.tooltransactionchecklist_Click);
+            // 
+            // tooltransactionchecklistdetail
+            // 
+            this.tooltransactionchecklistdetail.Name = "tooltransactionchecklistdetail";
+            this.tooltransactionchecklistdetail.Size = new System.Drawing.Size(265, 26);
+            this.tooltransactionchecklistdetail.Text = "Transaction Checklist Detail";
+            this.tooltransactionchecklistdetail.Click += new System.EventHandler(this.tooltransactionchecklistdetail_Click);
             // 
             // pendingBillReportToolStripMenuItem
             // 
@@ -1036,6 +1072,10 @@ namespace FrontOffice
         private System.Windows.Forms.ToolStripMenuItem mnuRebuildDatabase;
         private System.Windows.Forms.ToolStripMenuItem uOMMasterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem mnudaybookentry;
+        private System.Windows.Forms.ToolStripMenuItem detailToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem tooltransactionchecklistdetail;
+        private System.Windows.Forms.ToolStripMenuItem detailedTransactionReprintToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem toolLaundrySales;
         private System.Windows.Forms.ToolStripMenuItem mnuRoomTypeMaster;
         private System.Windows.Forms.ToolStripMenuItem mnuRoomMaster;
         private System.Windows.Forms.ToolStripMenuItem mnuCompanyMaster;

@@ -65,6 +65,7 @@ namespace FrontOffice
             // 
             // Select
             // 
+            this.Select.CellTemplate = new FrontOffice.GridCheckCell();
             this.Select.FillWeight = 70F;
             this.Select.HeaderText = "Select";
             this.Select.Name = "Select";

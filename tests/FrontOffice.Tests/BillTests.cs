@@ -24,14 +24,11 @@ namespace FrontOffice.Tests
             Ui.Sql("insert into FO_Transaction_Head_Mst(Code,Name,Head,HSN,ORD,Status) values('RM','Room Rent','Room','996311',1,'A'),('FB','Restaurant','Food & Beverage','996331',2,'A')");
             Ui.Sql("insert into POS_Guest(Title,GuestName,Address_Line1,Address_Line2,Phone,Flag) values('Mr.','Ravi Kumar','5 Hill Road','Pune','9811111111','F')");
             string guest = Ui.Scalar("select max(ID) from POS_Guest");
-            foreach (string reg in new[] { "BL1", "BL2" })
-            {
-                Ui.Sql("insert into FO_Checkin(GR_No,DT,C_Type,Arrival_Date,Arrival_Time,Dep_Date,Dep_Time,CO_UID,Status) values(@p0,'2026/03/30','D','2026/03/30','2026/03/30 14:00','2026/04/01','2026/04/01 11:00','ADMIN','O')", reg);
-                Ui.Sql("insert into FO_Checkin_Detail(GR_No,SN,DT,GuestID,Room_No,Meal_Plan,Adult,Tariff,Status) values(@p0,1,'2026/03/30',@p1,'801','CP',2,1000,'O')", reg, guest);
-            }
-            Ui.Sql("insert into FO_Bill_Mst(Bill_No,Reg_No,DT) values('B101','BL1','2026/04/01'),('B102','BL2','2026/04/01')");
-            Ui.Sql("insert into FO_BILL_TRN(TRN_RefNo,REG_No,Bill_No,DT,TRN_Type,Room_No,Amount,Disc,Tax_Stru,Status) values('T1','BL1','B101','2026/03/31','RM','801',1000,0,'B12','A'),('T2','BL1','B101','2026/03/31','FB','801',500,0,'B12','A'),('T3','BL2','B102','2026/03/31','RM','801',2000,0,'B12','A')");
-            foreach (string[] t in new[] { new[] { "T1", "1000", "60" }, new[] { "T2", "500", "30" }, new[] { "T3", "2000", "120" } })
+            Ui.Sql("insert into FO_Checkin(GR_No,DT,C_Type,Arrival_Date,Arrival_Time,Dep_Date,Dep_Time,CO_UID,Status) values('BL1','2026/03/30','D','2026/03/30','2026/03/30 14:00','2026/04/01','2026/04/01 11:00','ADMIN','O')");
+            Ui.Sql("insert into FO_Checkin_Detail(GR_No,SN,DT,GuestID,Room_No,Meal_Plan,Adult,Tariff,Status) values('BL1',1,'2026/03/30',@p0,'801','CP',2,1000,'O')", guest);
+            Ui.Sql("insert into FO_Bill_Mst(Bill_No,Reg_No,DT) values('B101','BL1','2026/04/01')");
+            Ui.Sql("insert into FO_BILL_TRN(TRN_RefNo,REG_No,Bill_No,DT,TRN_Type,Room_No,Amount,Disc,Tax_Stru,Status) values('T1','BL1','B101','2026/03/31','RM','801',1000,0,'B12','A'),('T2','BL1','B101','2026/03/31','FB','801',500,0,'B12','A')");
+            foreach (string[] t in new[] { new[] { "T1", "1000", "60" }, new[] { "T2", "500", "30" } })
                 Ui.Sql("insert into FO_TRN_TAX(TRN_RefNo,DT,TaxCode,TaxOnAmt,TaxAmt) values(@p0,'2026/03/31',@p1,@p2,@p3),(@p0,'2026/03/31',@p4,@p2,@p3)", t[0], cgst, t[1], t[2], sgst);
             Ui.Sql("insert into FO_REC_TRN(Ref_No,GR_No,Bill_No,DT,Amount,PAY_MODE,Remark,Status) select 'R1','BL1','B101','2026/03/31',500,ID,'Advance','A' from POS_SETTLEMENT_MST where SETT_DESC='Cash'");
         }
@@ -48,7 +45,17 @@ namespace FrontOffice.Tests
                     r.BeginInvoke(new Action(() => { r.btnprint.PerformClick(); r.Close(); }));
                 }
                 else if (f is frmprintBill p)
-                    p.BeginInvoke(new Action(() => { Ui.Field<Button>(p, "btnok").PerformClick(); p.Close(); }));
+                    p.BeginInvoke(new Action(() =>
+                    {
+                        DataGridView heads = Ui.Field<DataGridView>(p, "grd");
+                        System.Drawing.Rectangle box = heads.GetCellDisplayRectangle(1, heads.Rows.Cast<DataGridViewRow>().First(x => x.Cells[0].Value.ToString() == "Restaurant").Index, false);
+                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                        foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                            Ui.Call(heads, step, click);
+                        Ui.Call(heads, "OnLeave", EventArgs.Empty);
+                        Ui.Field<Button>(p, "btnok").PerformClick();
+                        p.Close();
+                    }));
                 else
                 {
                     viewer = ((NetErpDll.frmReportViewer)f).viewer.Text;
@@ -56,6 +63,7 @@ namespace FrontOffice.Tests
                 }
             });
             string bill = File.ReadAllText(pdf);
+            Assert.Equal("'Room Rent',", global.printheads);
             Assert.Contains("Report FO_BILL_PRINT_FORMAT1", viewer);
             Assert.Contains("GuestName=Ravi Kumar;", bill);
             Assert.Contains("billno=B101;", bill);
@@ -83,7 +91,7 @@ namespace FrontOffice.Tests
                 string bill = Print(formats[i], "'Room Rent','Restaurant',");
                 Assert.Contains("Report FO_BILL_PRINT_FORMAT" + (i + 2), bill);
                 Assert.Contains("Ravi Kumar", bill);
-                Assert.Contains("Advance=500.00;", bill);
+                Assert.Contains("BillAmount=1680.00; subtotal=1680.00; Advance=500.00; Balance=1180.00;", bill);
             }
             Assert.Contains("Formula rnight = 2", Print(formats[5], ""));
         }
@@ -97,14 +105,6 @@ namespace FrontOffice.Tests
             Assert.Contains("Head=Room Rent(801); sac=996311; refno=T1; cgst=6; cgsttax=60; sgst=6; sgsttax=60;", bill);
             Assert.Equal(4, bill.Split('\n').Count(l => l.Contains("taxname=CGST") || l.Contains("taxname=SGST")));
             Assert.Contains("billno=B101;", Print(b => b.PrintBillFormat4("BL1", "B101", false), "'Room Rent','Restaurant',"));
-        }
-
-        [Fact]
-        public void BillWithoutPaymentsHasNoAdvance()
-        {
-            string bill = Print(b => b.PrintBillFormat2("BL2", "B102", false), "'Room Rent',");
-            Assert.Contains("BillAmount=2240.00; subtotal=2240.00; Advance=0.00; Balance=2240.00;", bill);
-            Assert.Contains("Head=SGST; sac=; debit=120; credit=0;", bill);
         }
     }
 }

@@ -29,6 +29,9 @@ namespace FrontOffice.Tests
             Ui.Sql("insert into FO_Room_Rate(Room_No,EP_Single,EP_Double) values('C01',2500,3000)");
             Ui.Sql("insert into FO_Company_Master(ID,Name,Address_LINE1,Address_LINE2,GST_No,Status) values('CO1','Acme Travels','Plot 4','Margao','30ABCDE1234F1Z5','A')");
             Ui.Sql("insert into POS_Guest(GuestName,Phone,Company,Address_Line1,Flag,Sex) values('Asha Rao','9800000001','CO1','Lane 2','F','F')");
+            Ui.Sql("insert into POS_Guest(GuestName,Flag) values('Meera Iyer','F'),('Meeran Shah','F')");
+            Ui.Sql("insert into FO_Checkin(GR_No,Arrival_Date,Arrival_Time,Exp_Dep,Exp_Time,Status) values('R88','2026/02/10','2026/02/10 12:00','2026/04/04','2026/04/04 12:00','I')");
+            Ui.Sql("insert into FO_Checkin_Detail(GR_No,SN,DT,GuestID,Room_No,Meal_Plan,Tariff,Status) select 'R88',1,'2026/02/10',ID,'R88','MAP',3100,'I' from POS_Guest where GuestName='Meera Iyer'");
             Ui.Sql("insert into FO_Reservation(Res_No,Property_ID,DT,GuestID,Arrival_Date,Departure_Date,LD_Disc,GR_No) select 'RES1',1,'2026/03/20',ID,'2026/04/05','2026/04/08',5,'' from POS_Guest where GuestName='Asha Rao'");
         }
 
@@ -77,6 +80,16 @@ namespace FrontOffice.Tests
             Assert.Equal("30ABCDE1234F1Z5", C<TextBox>(f, "txtgstno").Text);
             Assert.Equal("Lane 2", C<TextBox>(f, "txtAddressLine1").Text);
 
+            C<Button>(f, "btnguesthelp").PerformClick();
+            C<TextBox>(f, "txtsearch").Text = "Meer";
+            C<RadioButton>(f, "optname").Checked = true;
+            C<Button>(f, "commands").PerformClick();
+            Assert.Equal(new object[] { "Meera Iyer", "10/02/2026", "3100.00", "MAP", "Meeran Shah", "", "", "" }, grid.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).SelectMany(r => new[] { r.Cells[1].Value, r.Cells[4].Value, r.Cells[5].Value, r.Cells[6].Value }).ToArray());
+            grid.ClearSelection();
+            grid.Rows[1].Selected = true;
+            Ui.Call(f, "grdguest_KeyDown", grid, new KeyEventArgs(Keys.Return));
+            Assert.Equal("Meeran Shah", C<TextBox>(f, "txtguestname").Text);
+
             C<Button>(f, "btnClear").PerformClick();
             Assert.Equal("", C<TextBox>(f, "txtguestname").Text);
             C<ComboBox>(f, "cbocompanyName").SelectedValue = "CO1";
@@ -88,6 +101,13 @@ namespace FrontOffice.Tests
             Assert.Equal("RES1", C<TextBox>(f, "txtReservationNo").Text);
             Assert.Equal("Asha Rao", C<TextBox>(f, "txtguestname").Text);
             Assert.Equal(new DateTime(2026, 4, 8), C<DateTimePicker>(f, "dtpdepdate").Value.Date);
+            Ui.Run(() => C<Button>(f, "btncomphelp").PerformClick(), h => h.BeginInvoke(new Action(() =>
+            {
+                DataGridView regs = ((NetErpDll.frmHelp)h).grid;
+                regs.CurrentCell = regs.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "R88").Cells[0];
+                ((NetErpDll.frmHelp)h).Choose();
+            })));
+            Assert.Equal("Meera Iyer", C<TextBox>(f, "txtguestname").Text);
 
             Ui.Run(() => C<Button>(f, "btntitle").PerformClick(), h => h.BeginInvoke(new Action(() => { ((NetErpDll.frmOnlineMaster)h).txtDescription.Text = "Dr."; ((NetErpDll.frmOnlineMaster)h).Add(); h.Close(); })));
             Assert.Contains("Dr.", ((DataTable)C<ComboBox>(f, "cboTitle").DataSource).Rows.Cast<DataRow>().Select(r => r["Description"]));

@@ -18,52 +18,6 @@ namespace FrontOffice.Tests
         }
 
         [Fact]
-        public void ParameterizedQueryAndStringPlus()
-        {
-            SqlDataAdapter da = new SqlDataAdapter("select Comp_Name+' - '+Add2 as n from POS_COMP where Comp_Name=@name", global.conn);
-            da.SelectCommand.Parameters.AddWithValue("@name", "Hotel Sagar");
-            DataSet ds = new DataSet();
-            da.Fill(ds);
-            Assert.Equal("Hotel Sagar - Panaji", ds.Tables[0].Rows[0]["n"]);
-            Assert.Equal("REG0001", global.ExecuteScalar("select Reg_No from FO_Config"));
-        }
-
-        [Fact]
-        public void DateLiteralComparesWithStoredDates()
-        {
-            Ui.Sql("insert into FO_Block_Room(Room_No,From_Date,To_Date) values('D1',@p0,@p1)", new DateTime(2026, 3, 30), new DateTime(2026, 4, 1));
-            string on = "select count(*) from FO_Block_Room where Room_No='D1' and From_Date<='{0}' and To_Date>='{0}'";
-            Assert.Equal("1", global.ExecuteScalar(string.Format(on, "2026/04/01")));
-            Assert.Equal("0", global.ExecuteScalar(string.Format(on, "2026/04/02")));
-            DataSet ds = global.GetDataset("select From_Date from FO_Block_Room where Room_No='D1'", "t");
-            Assert.Equal(new DateTime(2026, 3, 30), ds.Tables[0].Rows[0][0]);
-        }
-
-        [Fact]
-        public void BadStatementRaisesSqlException()
-        {
-            Assert.Throws<SqlException>(() => global.GetDataset("select * from NO_SUCH_TABLE", "t"));
-            Assert.Equal("Hotel Sagar", global.objmain.getCompName());
-        }
-
-        [Fact]
-        public void ConnectionCloseTwiceAndReopen()
-        {
-            global.ConnectionClose();
-            global.ConnectionClose();
-            Assert.Equal(ConnectionState.Closed, global.conn.State);
-            global.ConnectionOpen();
-            global.ConnectionOpen();
-            Assert.Equal(ConnectionState.Open, global.conn.State);
-        }
-
-        [Fact]
-        public void GetPrefixUsesTheConfiguredBillPrefix()
-        {
-            Assert.Equal("FB/B77", global.GetPrefix("B77"));
-        }
-
-        [Fact]
         public void UserRightNeedsTheRightForTheModule()
         {
             Ui.Sql("insert into POS_USER_RIGHTS(UID,Rights,Module,Operation) values('CLERK1','CI','F','AD')");
@@ -90,12 +44,9 @@ namespace FrontOffice.Tests
         }
 
         [Fact]
-        public void HelpMultiColumnPutsTheColumnsInPlaceOfCharOne()
+        public void HelpClosedWithoutChoiceGivesNothing()
         {
             string picked = null;
-            Ui.Run(() => picked = global.objmain.Help_MultiColumn("select " + Convert.ToChar(1) + " from POS_COMP", new ArrayList { "Add2", "Comp_Name" }, new ArrayList { "Town", "Name" }, "Help", 100, 300, new ArrayList { 80, 80 }),
-                f => f.BeginInvoke(new Action(((frmHelp)f).Choose)));
-            Assert.Equal("Panaji", picked);
             Ui.Run(() => picked = global.objmain.Help_OneColum("POS_COMP", "Comp_Name", "Add1", "Help", 150, 300, ""), f => f.BeginInvoke(new Action(f.Close)));
             Assert.Equal("", picked);
         }

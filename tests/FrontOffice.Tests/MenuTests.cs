@@ -64,16 +64,13 @@ namespace FrontOffice.Tests
             var entries = new Dictionary<string, string> {
                 { "cancelledReceiptReportToolStripMenuItem", "CR" }, { "cancelledTransactionReportToolStripMenuItem", "CT" }, { "transactionModificationReportToolStripMenuItem", "TM" },
                 { "toolreceiptmodificationreport", "RM" }, { "trnaferredRoomReportToolStripMenuItem", "TR" }, { "receiptReportToolStripMenuItem", "RR" },
-                { "tariffDifferenceReportToolStripMenuItem", "TD" }, { "tooltransactionchecklist", "TC" }, { "pendingBillReportToolStripMenuItem", "PB" } };
+                { "tariffDifferenceReportToolStripMenuItem", "TD" }, { "tooltransactionchecklist", "TC" }, { "pendingBillReportToolStripMenuItem", "PB" }, { "tooltransactionchecklistdetail", "TDS" } };
             foreach (var entry in entries)
             {
                 string flag = null;
                 Ui.Run(() => Ui.Click(main, entry.Key), f => { flag = ((FrontOffice.Report.frmmiscreport)f).reportflag; f.Close(); });
                 Assert.Equal(entry.Value, flag);
             }
-            string tds = null;
-            Ui.Run(() => Ui.Call(main, "tooltransactionchecklistdetail_Click", null, EventArgs.Empty), f => { tds = f.Text; f.Close(); });
-            Assert.Equal("Transaction Checklist Detail", tds);
         }
 
         [Fact]

@@ -13,7 +13,21 @@ namespace FrontOffice.Tests
             Assert.Contains("Application Date: 01/Apr/2026", main.Text);
             Assert.NotNull(Application.OpenForms["frmStart"]);
             Assert.Equal("User ID : ADMIN", Ui.Field<ToolStripStatusLabel>(main, "toolStripStatusLabel2").Text);
-            Assert.False(Ui.Field<ToolStripMenuItem>(main, "tooltallyposting").Visible);
+            Assert.False(Ui.Field<ToolStripMenuItem>(main, "tooltallyposting").Available);
+            Ui.Sql("update FO_Config set Tally_Link=1");
+            try
+            {
+                frmmdifo linked = new frmmdifo();
+                linked.Show();
+                Application.DoEvents();
+                Assert.True(Ui.Field<ToolStripMenuItem>(linked, "tooltallyposting").Available);
+                linked.Close();
+            }
+            finally
+            {
+                global.ConnectionOpen();
+                Ui.Sql("update FO_Config set Tally_Link=0");
+            }
         }
     }
 }
