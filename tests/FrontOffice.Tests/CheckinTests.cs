@@ -72,8 +72,7 @@ namespace FrontOffice.Tests
             DataGridView grid = C<DataGridView>(f, "grdguest");
             Assert.Equal("Acme Travels", grid.Rows[0].Cells[3].Value);
             System.Drawing.Rectangle header = grid.GetCellDisplayRectangle(-1, 0, false);
-            typeof(Control).GetMethod("OnMouseClick", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                .Invoke(grid, new object[] { new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0) });
+            Ui.Call(grid, "OnMouseClick", new MouseEventArgs(MouseButtons.Left, 1, header.X + 5, header.Y + 5, 0));
             Assert.Equal("Asha Rao", C<TextBox>(f, "txtguestname").Text);
             Assert.Equal("Female", C<ComboBox>(f, "cbosex").Text);
             Assert.Equal("Acme Travels", C<ComboBox>(f, "cbocompanyName").Text);

@@ -1,15 +1,10 @@
 using System;
 using System.Collections;
-using System.Data;
-using System.Data.SqlClient;
-using System.Linq;
-using System.Windows.Forms;
-using NetErpDll;
 using Xunit;
 
 namespace FrontOffice.Tests
 {
-    /// <summary>The program's data access through the SQL Server replacement, and global's rules.</summary>
+    /// <summary>The library's rules: user rights, tax calculation, help windows and routines.</summary>
     public class DataTests
     {
         public DataTests()
