@@ -6,6 +6,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Text;
 using System.Collections.Generic;
+using System.Configuration;
 using System.IO;
 using System.Net;
 using System.Net.Http;
@@ -95,7 +96,7 @@ namespace FrontOffice
                     form.Add(new StringContent("application/pdf"), "type");
 
                     // Make the request
-                    HttpResponseMessage response = await client.PostAsync($"https://graph.facebook.com/v20.0/{phoneNumberId}/media", form);
+                    HttpResponseMessage response = await client.PostAsync($"{ConfigurationManager.AppSettings["WhatsAppUrl"]}/v20.0/{phoneNumberId}/media", form);
                     result = await response.Content.ReadAsStringAsync();
                     Console.WriteLine("Response:");
                     Console.WriteLine(result);
@@ -150,7 +151,7 @@ namespace FrontOffice
                                 string apiVersion = "v20.0";
                                 string phoneNumberId = "YOUR_CLIENT6_WHATSAPP_PHONE_NUMBER_ID";
                                 string accessToken = "YOUR_CLIENT6_WHATSAPP_ACCESS_TOKEN";
-                                string url = $"https://graph.facebook.com/{apiVersion}/{phoneNumberId}/messages";
+                                string url = $"{ConfigurationManager.AppSettings["WhatsAppUrl"]}/{apiVersion}/{phoneNumberId}/messages";
                                 WebRequest webRequest = WebRequest.Create(url);
                                 webRequest.Method = "POST";
                                 webRequest.ContentType = "application/json";
@@ -242,7 +243,7 @@ namespace FrontOffice
                                 string apiVersion = "v20.0";
                                 string phoneNumberId = "YOUR_DEFAULT_WHATSAPP_PHONE_NUMBER_ID";
                                 string accessToken = "YOUR_DEFAULT_WHATSAPP_ACCESS_TOKEN";
-                                string url = $"https://graph.facebook.com/{apiVersion}/{phoneNumberId}/messages";
+                                string url = $"{ConfigurationManager.AppSettings["WhatsAppUrl"]}/{apiVersion}/{phoneNumberId}/messages";
                                 WebRequest webRequest = WebRequest.Create(url);
                                 webRequest.Method = "POST";
                                 webRequest.ContentType = "application/json";
@@ -360,6 +361,7 @@ namespace FrontOffice
                     global.printheads = global.printheads + "'" + grd.Rows[i].Cells[0].FormattedValue.ToString() + "',";
                 }
             }
+            global.printheads = global.printheads.TrimEnd(',');
             if (billgormat == "1")
             {
                 billprint objform1 = new billprint();
@@ -426,13 +428,13 @@ namespace FrontOffice
                     {
                         string phoneNumberId = "YOUR_CLIENT6_WHATSAPP_PHONE_NUMBER_ID";
                         string accessToken = "YOUR_CLIENT6_WHATSAPP_ACCESS_TOKEN";
-                        uploadmedia(accessToken, phoneNumberId, Application.StartupPath + "/doc/fobill.pdf");
+                        uploadmedia(accessToken, phoneNumberId, Application.StartupPath + "/DOC/fobill.PDF");
                     }
                     else
                     {
                         string phoneNumberId = "YOUR_DEFAULT_WHATSAPP_PHONE_NUMBER_ID";
                         string accessToken = "YOUR_DEFAULT_WHATSAPP_ACCESS_TOKEN";
-                        uploadmedia(accessToken, phoneNumberId, Application.StartupPath + "/doc/fobill.pdf");
+                        uploadmedia(accessToken, phoneNumberId, Application.StartupPath + "/DOC/fobill.PDF");
                     }
                 }
             }

@@ -33,43 +33,91 @@ namespace FrontOffice.Tests
             Ui.Sql("insert into FO_REC_TRN(Ref_No,GR_No,Bill_No,DT,Amount,PAY_MODE,Remark,Status) select 'R1','BL1','B101','2026/03/31',500,ID,'Advance','A' from POS_SETTLEMENT_MST where SETT_DESC='Cash'");
         }
 
+        string viewer;
+
+        /// <summary>
+        /// Report > Document Print > Bill Reprint of B101 in the given bill format, WhatsApp as
+        /// given, the named heads unticked in Select Head, then OK; gives the exported bill.
+        /// </summary>
+        string Reprint(int format, bool whatsapp, params string[] untick)
+        {
+            Ui.Sql("update FO_Config set bill_Format=@p0", format);
+            try
+            {
+                Ui.Run(() => Ui.Click(main, "billReprintToolStripMenuItem"), f =>
+                {
+                    if (f is frmbillreprint r)
+                    {
+                        r.grdbills.CurrentCell = r.grdbills.Rows.Cast<DataGridViewRow>().First(x => x.Cells[1].Value.ToString() == "B101").Cells[0];
+                        r.chkwhatsapp.Checked = whatsapp;
+                        r.BeginInvoke(new Action(() => { r.btnprint.PerformClick(); r.Close(); }));
+                    }
+                    else if (f is frmprintBill p)
+                        p.BeginInvoke(new Action(() =>
+                        {
+                            DataGridView heads = Ui.Field<DataGridView>(p, "grd");
+                            foreach (string head in untick)
+                            {
+                                System.Drawing.Rectangle box = heads.GetCellDisplayRectangle(1, heads.Rows.Cast<DataGridViewRow>().First(x => x.Cells[0].Value.ToString() == head).Index, false);
+                                MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                                foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                                    Ui.Call(heads, step, click);
+                            }
+                            Ui.Call(heads, "OnLeave", EventArgs.Empty);
+                            Ui.Field<Button>(p, "btnok").PerformClick();
+                            p.Close();
+                        }));
+                    else
+                    {
+                        viewer = ((NetErpDll.frmReportViewer)f).viewer.Text;
+                        f.BeginInvoke(new Action(f.Close));
+                    }
+                });
+            }
+            finally
+            {
+                Ui.Sql("update FO_Config set bill_Format=1");
+            }
+            return File.ReadAllText(pdf);
+        }
+
         [Fact]
         public void BillReprintExportsTheBillInFormatOne()
         {
-            string viewer = null;
-            Ui.Run(() => Ui.Click(main, "billReprintToolStripMenuItem"), f =>
-            {
-                if (f is frmbillreprint r)
-                {
-                    r.grdbills.CurrentCell = r.grdbills.Rows.Cast<DataGridViewRow>().First(x => x.Cells[1].Value.ToString() == "B101").Cells[0];
-                    r.BeginInvoke(new Action(() => { r.btnprint.PerformClick(); r.Close(); }));
-                }
-                else if (f is frmprintBill p)
-                    p.BeginInvoke(new Action(() =>
-                    {
-                        DataGridView heads = Ui.Field<DataGridView>(p, "grd");
-                        System.Drawing.Rectangle box = heads.GetCellDisplayRectangle(1, heads.Rows.Cast<DataGridViewRow>().First(x => x.Cells[0].Value.ToString() == "Restaurant").Index, false);
-                        MouseEventArgs click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
-                        foreach (string step in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
-                            Ui.Call(heads, step, click);
-                        Ui.Call(heads, "OnLeave", EventArgs.Empty);
-                        Ui.Field<Button>(p, "btnok").PerformClick();
-                        p.Close();
-                    }));
-                else
-                {
-                    viewer = ((NetErpDll.frmReportViewer)f).viewer.Text;
-                    f.BeginInvoke(new Action(f.Close));
-                }
-            });
-            string bill = File.ReadAllText(pdf);
-            Assert.Equal("'Room Rent',", global.printheads);
+            string bill = Reprint(1, false, "Restaurant");
+            Assert.Equal("'Room Rent'", global.printheads);
             Assert.Contains("Report FO_BILL_PRINT_FORMAT1", viewer);
             Assert.Contains("GuestName=Ravi Kumar;", bill);
             Assert.Contains("billno=B101;", bill);
             Assert.Contains("subtotal=1500.00; Advance=500.00; Balance=1180.00; Discount=0.00;", bill.Replace(" BillAmount=1680.00;", ""));
             Assert.Contains("taxname=CGST; taxable=1500.00; tax=90.00;", bill);
             Assert.Contains("Head=Restaurant; HSN=996331; DT=", bill);
+        }
+
+        [Fact]
+        public void BillReprintSendsTheBillOnWhatsAppOnlyWhenTicked()
+        {
+            string folder = Environment.GetEnvironmentVariable("WHATSAPP_DIR"), log = Path.Combine(folder, "messages.log");
+            Ui.Sql("update FO_Config set Otp_Auth=1, Otp_Operation=@p0", Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes("0#1")));
+            try
+            {
+                Reprint(1, false);
+                string bill = Reprint(1, true);
+                for (int i = 0; i < 100 && Ui.Scalar("select count(*) from POS_WHATSAPPSMS_LOG") == "0"; i++)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(100);
+                }
+                string sent = File.ReadAllLines(log).Single();
+                string document = sent.Substring(sent.IndexOf(" document=") + 10);
+                Assert.Equal(bill, File.ReadAllText(Path.Combine(folder, document)));
+                Assert.Contains(" to=919811111111 template=checkout body=Mr. Ravi Kumar|Hotel Sagar|", sent);
+                Assert.Equal("accepted 9811111111", Ui.Scalar("select RESPONSE+' '+NUM from POS_WHATSAPPSMS_LOG"));
+            }
+            finally
+            {
+                Ui.Sql("update FO_Config set Otp_Auth=0, Otp_Operation='MCMw'");
+            }
         }
 
         static string Print(Func<billprint, bool> format, string heads)
@@ -88,7 +136,7 @@ namespace FrontOffice.Tests
                 b => b.PrintBillFormat5("BL1", "B101", false), b => b.PrintBillFormat6("BL1", "B101", false), b => b.PrintBillFormat7("BL1", "B101", false) };
             for (int i = 0; i < formats.Length; i++)
             {
-                string bill = Print(formats[i], "'Room Rent','Restaurant',");
+                string bill = Print(formats[i], "'Room Rent','Restaurant'");
                 Assert.Contains("Report FO_BILL_PRINT_FORMAT" + (i + 2), bill);
                 Assert.Contains("Ravi Kumar", bill);
                 Assert.Contains("BillAmount=1680.00; subtotal=1680.00; Advance=500.00; Balance=1180.00;", bill);
@@ -99,12 +147,12 @@ namespace FrontOffice.Tests
         [Fact]
         public void TaxSummaryFormatRoundsAndFoodAndBeverageAloneGetsThePrefix()
         {
-            string bill = Print(b => b.PrintBillFormat4("BL1", "B101", false), "'Restaurant'");
+            string bill = Reprint(4, false, "Room Rent");
             Assert.Contains("billno=FB/B101;", bill);
             Assert.Contains("BillAmount=1680.00; subtotal=1680.00; Advance=500.00; Balance=1180.00;", bill);
             Assert.Contains("Head=Room Rent(801); sac=996311; refno=T1; cgst=6; cgsttax=60; sgst=6; sgsttax=60;", bill);
             Assert.Equal(4, bill.Split('\n').Count(l => l.Contains("taxname=CGST") || l.Contains("taxname=SGST")));
-            Assert.Contains("billno=B101;", Print(b => b.PrintBillFormat4("BL1", "B101", false), "'Room Rent','Restaurant',"));
+            Assert.Contains("billno=B101;", Reprint(4, false));
         }
     }
 }

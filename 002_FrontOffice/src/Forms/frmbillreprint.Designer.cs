@@ -21,6 +21,7 @@ namespace FrontOffice
             this.BillDate = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnprint = new System.Windows.Forms.Button();
             this.btnClose = new System.Windows.Forms.Button();
+            this.chkwhatsapp = new System.Windows.Forms.CheckBox();
             ((System.ComponentModel.ISupportInitialize)(this.grdbills)).BeginInit();
             this.SuspendLayout();
             // 
@@ -73,6 +74,14 @@ namespace FrontOffice
             this.btnClose.Text = "Close";
             this.btnClose.Click += new System.EventHandler(this.btnClose_Click);
             // 
+            // chkwhatsapp
+            // 
+            this.chkwhatsapp.AutoSize = true;
+            this.chkwhatsapp.Location = new System.Drawing.Point(8, 264);
+            this.chkwhatsapp.Name = "chkwhatsapp";
+            this.chkwhatsapp.TabIndex = 3;
+            this.chkwhatsapp.Text = "WhatsApp";
+            // 
             // frmbillreprint
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
@@ -81,12 +90,14 @@ namespace FrontOffice
             this.Controls.Add(this.grdbills);
             this.Controls.Add(this.btnprint);
             this.Controls.Add(this.btnClose);
+            this.Controls.Add(this.chkwhatsapp);
             this.Name = "frmbillreprint";
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Bill Reprint";
             this.Load += new System.EventHandler(this.frmbillreprint_Load);
             ((System.ComponentModel.ISupportInitialize)(this.grdbills)).EndInit();
             this.ResumeLayout(false);
+            this.PerformLayout();
 
         }
 
@@ -96,5 +107,6 @@ namespace FrontOffice
         private System.Windows.Forms.DataGridViewTextBoxColumn BillDate;
         public System.Windows.Forms.Button btnprint;
         private System.Windows.Forms.Button btnClose;
+        public System.Windows.Forms.CheckBox chkwhatsapp;
     }
 }

@@ -6,7 +6,8 @@ namespace FrontOffice
 {
     /// <summary>
     /// Bill Reprint: lists the bills, and Print opens the head selection (frmprintBill) for the
-    /// chosen registration and bill number in the configured bill format.
+    /// chosen registration and bill number in the configured bill format; WhatsApp has the printed
+    /// bill sent to the guest as well.
     /// </summary>
     public partial class frmbillreprint : Form
     {
@@ -32,6 +33,7 @@ namespace FrontOffice
             pb.billgormat = global.ExecuteScalar("select bill_Format from FO_Config");
             pb.regno = grdbills.CurrentRow.Cells[0].FormattedValue.ToString();
             pb.billnos = grdbills.CurrentRow.Cells[1].FormattedValue.ToString();
+            pb.bolwhatsapp = chkwhatsapp.Checked;
             pb.ShowDialog();
         }
 
