@@ -104,6 +104,7 @@ namespace NetErpDll
             }
             CreateFunction("OrderNo", Strsql);
 
+            Strsql = "";
             if (this.BackEnd == "MYSQL")
             {
             }
@@ -153,8 +154,7 @@ namespace NetErpDll
                 Strsql += "       return @returnval \n";
                 Strsql += " End ";
             }
-            // For MySQL Strsql still holds the OrderNo text here, because the MySQL branch above
-            // sets nothing.
+            // For MySQL Strsql is empty, so an empty text is handed to CreateFunction.
             CreateFunction("OrderNoNew", Strsql);
 
             Strsql = "";
@@ -680,10 +680,12 @@ namespace NetErpDll
                 Strsql += " Declare @refNo nvarchar(20) \n";
                 Strsql += " declare @dtt datetime \n";
                 Strsql += " set @dtt=(select getdate()) \n";
+                Strsql += " set xact_abort on \n";
                 Strsql += " begin tran \n";
-                // The reference is read from the single POS_Config row; with several rows the
+                // The reference is read from the single POS_Config row and stays locked until the
+                // commit, so a second save waits for the advanced number; with several rows the
                 // subquery fails.
-                Strsql += " set @refNo =(select DAY_REFNO from POS_Config) \n";
+                Strsql += " set @refNo =(select DAY_REFNO from POS_Config with (updlock)) \n";
                 Strsql += " if(@Flg='R') \n";
                 // The amount goes into Rec for 'R' and into Pay otherwise, and the other column is
                 // set to 0.
@@ -695,8 +697,8 @@ namespace NetErpDll
                 // so both carry the number that was just used.
                 Strsql += " set @refNo = (select dbo.OrderNo(@refNo)) \n";
                 Strsql += " update POS_Config set DAY_REFNO=@refNo \n";
-                // @@ERROR only reflects the statement just before it, the config update, so errors
-                // in the earlier inserts do not cause a rollback here.
+                // @@ERROR only reflects the statement just before it; an error in an earlier
+                // statement already rolled the whole transaction back through xact_abort.
                 Strsql += " IF (@@ERROR = 0) \n";
                 Strsql += "     commit tran \n";
                 Strsql += " Else \n";
@@ -714,10 +716,12 @@ namespace NetErpDll
             Strsql += " as  \n";
             Strsql += " Declare @refNo nvarchar(20) \n";
             Strsql += " Declare @tmpguestid nvarchar(20) \n";
+            Strsql += " set xact_abort on \n";
             Strsql += " begin tran \n";
             Strsql += " declare @dtt datetime \n";
             Strsql += " set @dtt=(select getdate()) \n";
-            Strsql += " set @refNo =(select Guest_Receipt from POS_Config) \n";
+            // As in EXPSAVE, the counter row stays locked until the commit.
+            Strsql += " set @refNo =(select Guest_Receipt from POS_Config with (updlock)) \n";
             // The guest is looked up by phone number among 'D' guests; more than one match makes
             // the subquery fail.
             Strsql += "       set @tmpguestid= (select ID from POS_GUEST where Phone=@guestphone and Flag='D') \n";
@@ -736,18 +740,21 @@ namespace NetErpDll
             Strsql += " set @refNo = (select dbo.OrderNoNew(@refNo)) \n";
             Strsql += " update POS_Config set Guest_Receipt=@refNo \n";
             Strsql += " select @tmprefNo \n";
-            // As in EXPSAVE, @@ERROR only covers the select just before it.
+            // As in EXPSAVE, @@ERROR only covers the select just before it; earlier errors roll
+            // back through xact_abort.
             Strsql += " IF (@@ERROR = 0) \n";
             Strsql += "     commit tran \n";
             Strsql += " Else \n";
             Strsql += "     Rollback tran \n";
-            CreateProcedure("GuestReceipt", Strsql);
+            if (this.BackEnd != "MYSQL")
+                CreateProcedure("GuestReceipt", Strsql);
             // GuestReceiptEdit replaces the receipt rows for an existing reference number with a
             // new row; the counter is not changed.
             Strsql = "create  procedure [dbo].[GuestReceiptEdit](@propertyid int,@partyremark nvarchar(200),@uid nvarchar(10),@Amt float,@dt datetime,@Flg nvarchar(1),@partydate datetime,@venueid int,@guestphone nvarchar(15),@partyname nvarchar(50),@Settid int,@paymentremark nvarchar(50),@refNo nvarchar(20)) \n";
             Strsql += " WITH ENCRYPTION \n";
             Strsql += " as  \n";
             Strsql += " Declare @tmpguestid nvarchar(20) \n";
+            Strsql += " set xact_abort on \n";
             Strsql += " begin tran \n";
             Strsql += " declare @dtt datetime \n";
             Strsql += " set @dtt=(select getdate()) \n";
@@ -769,7 +776,8 @@ namespace NetErpDll
             Strsql += "     commit tran \n";
             Strsql += " Else \n";
             Strsql += "     Rollback tran \n";
-            CreateProcedure("GuestReceiptEdit", Strsql);
+            if (this.BackEnd != "MYSQL")
+                CreateProcedure("GuestReceiptEdit", Strsql);
             Strsql = "";
 
             if (this.BackEnd == "MYSQL")
@@ -803,7 +811,8 @@ namespace NetErpDll
             Strsql += "   select @id \n";
             Strsql += " end \n";
 
-            CreateProcedure("insertusertypemaster", Strsql);
+            if (this.BackEnd != "MYSQL")
+                CreateProcedure("insertusertypemaster", Strsql);
 
             // SQLDBBACKUP backs up the database named by @ss to a file under Server_Path in
             // POS_COMP's Backup folder, named by today's date.
@@ -820,7 +829,8 @@ namespace NetErpDll
             Strsql += "   Backup Database @compcode to Disk =@path  \n";
             Strsql += " end \n";
 
-            CreateProcedure("SQLDBBACKUP", Strsql);
+            if (this.BackEnd != "MYSQL")
+                CreateProcedure("SQLDBBACKUP", Strsql);
         }
 
     }

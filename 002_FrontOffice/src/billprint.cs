@@ -15,10 +15,10 @@ namespace FrontOffice
     class billprint
     {
         /// <summary>
-        /// Format 2 lists each charge as a debit row, then its stored tax rows, then every payment
-        /// as a credit row, all in one running list. The subtotal is charges plus tax, and it is
-        /// also used as the bill amount; the balance is that less the payments. It returns false
-        /// on any exception without showing a message.
+        /// Format 2 lists each charge as a debit row, then its stored tax rows, then every payment of
+        /// the bill as a credit row, all in one running list. The subtotal is charges plus tax, and
+        /// it is also used as the bill amount; the balance is that less the payments. On any
+        /// exception it shows the message and returns false.
         /// </summary>
         public bool PrintBillFormat2(string regno, string BillNo,bool show)
         {
@@ -119,8 +119,7 @@ namespace FrontOffice
                         if (dr2["Nationality"].ToString() != "")
                             dr1["Nationality"] = findnationality((dr2["Nationality"].ToString()));
                     }
-                    // This reads Tables[0] without a null check, so if QueryDataset fails here, it
-                    // throws into the outer catch.
+                    // If QueryDataset fails here, its error goes to the outer catch.
                     DataSet ds2 = QueryDataset("Select GuestName from FO_Checkin_Pax_Detail where GR_No=@p0", "tbl", regno);
                     foreach (DataRow dr1a in ds2.Tables[0].Rows)
                     {
@@ -204,10 +203,9 @@ namespace FrontOffice
                         }
                     }
                 }
-                // Payments here are filtered by registration only, not by bill number, so every
-                // payment on the registration reduces this bill. In this loop the payment sn is
-                // not advanced.
-                DataSet dss = QueryDataset("Select Amount,DT,Ref_No,SETT_DESC from FO_REC_TRN a,POS_SETTLEMENT_MST b where a.PAY_MODE=b.ID  and a.Status<>'C' and GR_No=@p0 ", "tax", regno);
+                // Payments here are filtered by registration and bill number, so only this bill's
+                // payments reduce it. In this loop the payment sn is not advanced.
+                DataSet dss = QueryDataset("Select Amount,DT,Ref_No,SETT_DESC from FO_REC_TRN a,POS_SETTLEMENT_MST b where a.PAY_MODE=b.ID  and a.Status<>'C' and GR_No=@p0 and Bill_No=@p1", "tax", regno, BillNo);
                 foreach (DataRow dr5 in dss.Tables[0].Rows)
                 {
                     DataRow dr4 = dt2.NewRow();
@@ -297,6 +295,7 @@ namespace FrontOffice
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -332,7 +331,7 @@ namespace FrontOffice
         /// <summary>
         /// Format 3 puts one row per charge and spreads its stored taxes into CGST, SGST and IGST
         /// columns, with each row's total being the amount plus its tax. Payments are filtered by
-        /// registration only and go to a separate subreport. The bill amount is not rounded.
+        /// registration and bill number and go to a separate subreport. The bill amount is not rounded.
         /// </summary>
         public bool PrintBillFormat3(string regno, string BillNo, bool show)
         {
@@ -499,7 +498,7 @@ namespace FrontOffice
                         dt2.Rows.Add(dr4);
                     }
                 }
-                DataSet dss = QueryDataset("Select Amount,DT,Ref_No,SETT_DESC from FO_REC_TRN a,POS_SETTLEMENT_MST b where a.PAY_MODE=b.ID  and a.Status<>'C' and GR_No=@p0 ", "tax", regno);
+                DataSet dss = QueryDataset("Select Amount,DT,Ref_No,SETT_DESC from FO_REC_TRN a,POS_SETTLEMENT_MST b where a.PAY_MODE=b.ID  and a.Status<>'C' and GR_No=@p0 and Bill_No=@p1", "tax", regno, BillNo);
                 foreach (DataRow dr5 in dss.Tables[0].Rows)
                 {
                     advance += Convert.ToDouble(dr5["Amount"]);
@@ -571,6 +570,7 @@ namespace FrontOffice
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -848,6 +848,7 @@ namespace FrontOffice
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -1396,6 +1397,7 @@ namespace FrontOffice
              }
              catch (Exception ex)
              {
+                 MessageBox.Show(ex.Message.ToString(), "Error");
                  return false;
              }
          }
@@ -1692,6 +1694,7 @@ namespace FrontOffice
              }
              catch (Exception ex)
              {
+                 MessageBox.Show(ex.Message.ToString(), "Error");
                  return false;
              }
          }
@@ -1866,7 +1869,7 @@ namespace FrontOffice
                         // Discount is the sum of Amount*Disc/100; for example, 1000 at a Disc of
                         // 10 gives 100.
                         DataSet ds13 = QueryDataset("select Name,sum(Amount) as amt,sum(Amount*Disc/100) as Discount,a.ORD,b.Tax_Stru,a.HSN from fo_Transaction_Head_Mst a left outer join fo_bill_trn b " +
-                            "  on a.code=b.TRN_TYPE and reg_no=@p0 and a.Status<>'C'  and DT=@p1 group by ORD,Name,b.Tax_Stru,HSN", "tbl", regno, Convert.ToDateTime(dr2["DT"]).ToString("yyyy/MM/dd"));
+                            "  on a.code=b.TRN_TYPE and reg_no=@p0 and b.Status<>'C' and b.Bill_No=@p2 and DT=@p1 group by ORD,Name,b.Tax_Stru,HSN", "tbl", regno, Convert.ToDateTime(dr2["DT"]).ToString("yyyy/MM/dd"), BillNo);
                         foreach (DataRow drd in ds13.Tables[0].Rows)
                         {
                             DataRow dr4 = dt2.NewRow();
@@ -2022,6 +2025,7 @@ namespace FrontOffice
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message.ToString(), "Error");
                 return false;
             }
         }
@@ -2042,7 +2046,7 @@ namespace FrontOffice
             }
             catch (Exception)
             {
-                return null;
+                throw;
             }
         }
 

@@ -372,11 +372,11 @@ namespace FrontOffice
                 txtguestname.Focus();
                 if (File.Exists(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + ".png"))
                 {
-                    picPhoto.Image = Image.FromFile(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + ".png");
+                    picPhoto.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + ".png")));
                 }
                 if (File.Exists(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + "ID.png"))
                 {
-                    picid.Image = Image.FromFile(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + "ID.png");
+                    picid.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(global.objmain.ServerPath() + "/Photo/" + txtGuestID.Text + "ID.png")));
                 }
                 pnlguest.Visible = false;
             }

@@ -671,11 +671,11 @@ namespace FrontOffice
         private void frmcheckin_KeyDown(object sender, KeyEventArgs e)
         {
             // Enter moves focus to the next control in tab order. With no next control,
-            // GetNextControl returns null and Focus() throws.
+            // GetNextControl returns null and focus stays where it is.
             if (e.KeyCode == Keys.Return)
             {
                 Control c = this.GetNextControl(this.ActiveControl, true);
-                c.Focus();
+                if (c != null) c.Focus();
             }
             else if (e.KeyCode == Keys.Escape)
             {

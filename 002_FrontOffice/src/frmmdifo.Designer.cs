@@ -483,7 +483,8 @@ namespace FrontOffice
             // toolSplitMerge
             // 
             this.toolSplitMerge.Name = "toolSplitMerge";
-            this.toolSplitMerge.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.M)));
+            this.toolSplitMerge.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.M)));
             this.toolSplitMerge.Size = new System.Drawing.Size(400, 26);
             this.toolSplitMerge.Text = "Bill Split/Merge";
             this.toolSplitMerge.Visible = false;
@@ -492,7 +493,8 @@ namespace FrontOffice
             // toolcompanyReceipt
             // 
             this.toolcompanyReceipt.Name = "toolcompanyReceipt";
-            this.toolcompanyReceipt.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.C)));
+            this.toolcompanyReceipt.ShortcutKeys = ((System.Windows.Forms.Keys)(((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.Shift) 
+            | System.Windows.Forms.Keys.C)));
             this.toolcompanyReceipt.Size = new System.Drawing.Size(400, 26);
             this.toolcompanyReceipt.Text = "Company Receipt";
             this.toolcompanyReceipt.Click += new System.EventHandler(this.toolcompanyReceipt_Click);

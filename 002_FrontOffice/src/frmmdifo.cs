@@ -401,7 +401,7 @@ namespace FrontOffice
 
           private void toolexit_Click(object sender, EventArgs e)
           {
-              this.Dispose();
+              this.Close();
           }
 
           private void toolReservation_Click(object sender, EventArgs e)
@@ -414,6 +414,11 @@ namespace FrontOffice
 
           private void toolcheckin_Click(object sender, EventArgs e)
           {
+              if (global.objmain.GetUserAdmin() != "ASAPPOS" && !global.objmain.Get_UserRight(global.objmain.GetUID(), "CI", "F", "AD"))
+              {
+                  MessageBox.Show("Not Authorized", "Permission");
+                  return;
+              }
               frmcheckin cin = new frmcheckin();
 
               cin.MdiParent = this;
@@ -422,6 +427,11 @@ namespace FrontOffice
 
           private void toolcheckout_Click(object sender, EventArgs e)
           {
+              if (global.objmain.GetUserAdmin() != "ASAPPOS" && !global.objmain.Get_UserRight(global.objmain.GetUID(), "CO", "F", "AD"))
+              {
+                  MessageBox.Show("Not Authorized", "Permission");
+                  return;
+              }
               frmcheckout cout = new frmcheckout();
 
               cout.MdiParent = this;
@@ -466,10 +476,10 @@ namespace FrontOffice
               rm.ShowDialog();
 
               // After the modal transfer dialog closes, the in-house guest list on frmStart is
-              // reloaded because the transfer can change it. This requires frmStart to still be
-              // open. The cast gives null if it is not.
+              // reloaded because the transfer can change it. The cast gives null if frmStart has
+              // been closed, and then there is no list to reload.
               frmStart st = (frmStart)Application.OpenForms["frmStart"];
-              st.fillcheckinguest();
+              if (st != null) st.fillcheckinguest();
           }
 
           private void checkinCheckoutChecklistToolStripMenuItem_Click(object sender, EventArgs e)
@@ -503,7 +513,7 @@ namespace FrontOffice
               frmStart st = (frmStart)Application.OpenForms["frmStart"];
               // Same refresh as after a room transfer: a split changes which check-ins appear on
               // the start form.
-              st.fillcheckinguest();
+              if (st != null) st.fillcheckinguest();
           }
 
           private void nightAuditReportToolStripMenuItem_Click(object sender, EventArgs e)
@@ -651,7 +661,7 @@ namespace FrontOffice
               frmStart st = (frmStart)Application.OpenForms["frmStart"];
               // Reloads the start form's guest list after a cancelled check-in, since the
               // cancelled guest should no longer be listed.
-              st.fillcheckinguest();
+              if (st != null) st.fillcheckinguest();
               
           }
 
@@ -679,7 +689,7 @@ namespace FrontOffice
             
             frmStart st = (frmStart)Application.OpenForms["frmStart"];
             // Refresh after merging, so the start form shows the merged check-in.
-            st.fillcheckinguest();
+            if (st != null) st.fillcheckinguest();
          
           }
 
@@ -706,7 +716,7 @@ namespace FrontOffice
 
             frmStart st = (frmStart)Application.OpenForms["frmStart"];
             // Refresh after checking out a single room from a group.
-            st.fillcheckinguest();
+            if (st != null) st.fillcheckinguest();
  
           }
 
@@ -735,7 +745,7 @@ namespace FrontOffice
               frmStart st = (frmStart)Application.OpenForms["frmStart"];
               // Refresh after undoing a checkout, which brings the guest back into the in-house
               // list.
-              st.fillcheckinguest();
+              if (st != null) st.fillcheckinguest();
           }
 
           /// <summary>
@@ -1013,7 +1023,7 @@ namespace FrontOffice
               frmStart st = (frmStart)Application.OpenForms["frmStart"];
               // Refresh after modifying a check-in, so edited guest details show on the start
               // form.
-              st.fillcheckinguest();
+              if (st != null) st.fillcheckinguest();
           }
 
           private void statusStrip1_ItemClicked(object sender, ToolStripItemClickedEventArgs e)

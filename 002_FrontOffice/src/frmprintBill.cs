@@ -81,32 +81,38 @@ namespace FrontOffice
         private async void uploadmedia(string accessToken, string phoneNumberId, string filePath)
         {
             string result = "";
-            using (HttpClient client = new HttpClient())
+            try
             {
-                client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
-
-                using (MultipartFormDataContent form = new MultipartFormDataContent())
+                using (HttpClient client = new HttpClient())
                 {
-                    // Add file to form data
-                    form.Add(new StringContent("whatsapp"), "messaging_product");
-                    FileStream fileStream = File.OpenRead(filePath);
-                    StreamContent streamContent = new StreamContent(fileStream);
-                    streamContent.Headers.ContentType = new MediaTypeHeaderValue("application/pdf");
-                    form.Add(streamContent, "file", global.objmain.getClientID().ToString() + global.objmain.getPropertyID().ToString() + "fobill.pdf");
-                    form.Add(new StringContent("application/pdf"), "type");
+                    client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", accessToken);
 
-                    // Make the request
-                    HttpResponseMessage response = await client.PostAsync($"{ConfigurationManager.AppSettings["WhatsAppUrl"]}/v20.0/{phoneNumberId}/media", form);
-                    result = await response.Content.ReadAsStringAsync();
-                    Console.WriteLine("Response:");
-                    Console.WriteLine(result);
-                    whatsappmedia resp = JsonConvert.DeserializeObject<whatsappmedia>(result);
-                    sendwhatsapp(resp.id);
+                    using (MultipartFormDataContent form = new MultipartFormDataContent())
+                    {
+                        // Add file to form data
+                        form.Add(new StringContent("whatsapp"), "messaging_product");
+                        FileStream fileStream = File.OpenRead(filePath);
+                        StreamContent streamContent = new StreamContent(fileStream);
+                        streamContent.Headers.ContentType = new MediaTypeHeaderValue("application/pdf");
+                        form.Add(streamContent, "file", global.objmain.getClientID().ToString() + global.objmain.getPropertyID().ToString() + "fobill.pdf");
+                        form.Add(new StringContent("application/pdf"), "type");
+
+                        // Make the request
+                        HttpResponseMessage response = await client.PostAsync($"{ConfigurationManager.AppSettings["WhatsAppUrl"]}/v20.0/{phoneNumberId}/media", form);
+                        result = await response.Content.ReadAsStringAsync();
+                        Console.WriteLine("Response:");
+                        Console.WriteLine(result);
+                        response.EnsureSuccessStatusCode();
+                        whatsappmedia resp = JsonConvert.DeserializeObject<whatsappmedia>(result);
+                        sendwhatsapp(resp.id);
                     
+                    }
                 }
             }
-          
-
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message.ToString(), "Error");
+            }
         }
         private void sendwhatsapp(string mediaid)
         {

@@ -26,11 +26,13 @@ namespace FrontOffice.Tests
             string guest = Ui.Scalar("select max(ID) from POS_Guest");
             Ui.Sql("insert into FO_Checkin(GR_No,DT,C_Type,Arrival_Date,Arrival_Time,Dep_Date,Dep_Time,CO_UID,Status) values('BL1','2026/03/30','D','2026/03/30','2026/03/30 14:00','2026/04/01','2026/04/01 11:00','ADMIN','O')");
             Ui.Sql("insert into FO_Checkin_Detail(GR_No,SN,DT,GuestID,Room_No,Meal_Plan,Adult,Tariff,Status) values('BL1',1,'2026/03/30',@p0,'801','CP',2,1000,'O')", guest);
-            Ui.Sql("insert into FO_Bill_Mst(Bill_No,Reg_No,DT) values('B101','BL1','2026/04/01')");
-            Ui.Sql("insert into FO_BILL_TRN(TRN_RefNo,REG_No,Bill_No,DT,TRN_Type,Room_No,Amount,Disc,Tax_Stru,Status) values('T1','BL1','B101','2026/03/31','RM','801',1000,0,'B12','A'),('T2','BL1','B101','2026/03/31','FB','801',500,0,'B12','A')");
+            Ui.Sql("insert into FO_Bill_Mst(Bill_No,Reg_No,DT) values('B101','BL1','2026/04/01'),('B102','BL1','2026/04/01')");
+            Ui.Sql("insert into FO_BILL_TRN(TRN_RefNo,REG_No,Bill_No,DT,TRN_Type,Room_No,Amount,Disc,Tax_Stru,Status) values('T1','BL1','B101','2026/03/31','RM','801',1000,0,'B12','A'),('T2','BL1','B101','2026/03/31','FB','801',500,0,'B12','A')," +
+                "('T3','BL1','B102','2026/03/31','RM','801',700,0,'B12','A'),('T4','BL1','B101','2026/03/31','FB','801',400,0,'B12','C')");
             foreach (string[] t in new[] { new[] { "T1", "1000", "60" }, new[] { "T2", "500", "30" } })
                 Ui.Sql("insert into FO_TRN_TAX(TRN_RefNo,DT,TaxCode,TaxOnAmt,TaxAmt) values(@p0,'2026/03/31',@p1,@p2,@p3),(@p0,'2026/03/31',@p4,@p2,@p3)", t[0], cgst, t[1], t[2], sgst);
             Ui.Sql("insert into FO_REC_TRN(Ref_No,GR_No,Bill_No,DT,Amount,PAY_MODE,Remark,Status) select 'R1','BL1','B101','2026/03/31',500,ID,'Advance','A' from POS_SETTLEMENT_MST where SETT_DESC='Cash'");
+            Ui.Sql("insert into FO_REC_TRN(Ref_No,GR_No,Bill_No,DT,Amount,PAY_MODE,Remark,Status) select 'R2','BL1','B102','2026/03/31',300,ID,'Split','A' from POS_SETTLEMENT_MST where SETT_DESC='Cash'");
         }
 
         string viewer;
@@ -113,6 +115,7 @@ namespace FrontOffice.Tests
                 Assert.Equal(bill, File.ReadAllText(Path.Combine(folder, document)));
                 Assert.Contains(" to=919811111111 template=checkout body=Mr. Ravi Kumar|Hotel Sagar|", sent);
                 Assert.Equal("accepted 9811111111", Ui.Scalar("select RESPONSE+' '+NUM from POS_WHATSAPPSMS_LOG"));
+                Assert.Equal(new[] { "Error" }, Ui.Run(() => { Ui.Call(new frmprintBill(), "uploadmedia", "", "", pdf + ".missing"); Application.DoEvents(); }));
             }
             finally
             {

@@ -111,6 +111,10 @@ namespace FrontOffice.Tests
             Ui.Run(() => C<Button>(f, "btntitle").PerformClick(), h => h.BeginInvoke(new Action(() => { ((NetErpDll.frmOnlineMaster)h).txtDescription.Text = "Dr."; ((NetErpDll.frmOnlineMaster)h).Add(); h.Close(); })));
             Assert.Contains("Dr.", ((DataTable)C<ComboBox>(f, "cboTitle").DataSource).Rows.Cast<DataRow>().Select(r => r["Description"]));
             Assert.Equal(new[] { "Exit" }, Ui.Run(() => Ui.Call(f, "frmcheckin_KeyDown", f, new KeyEventArgs(Keys.Escape))));
+            Control last = f;
+            while (f.GetNextControl(last, true) != null) last = f.GetNextControl(last, true);
+            f.ActiveControl = last;
+            Ui.Call(f, "frmcheckin_KeyDown", f, new KeyEventArgs(Keys.Return));
             Assert.False(f.IsDisposed);
             f.Close();
         }

@@ -24,6 +24,8 @@ namespace FrontOffice.Tests
             {
                 Assert.Equal(new[] { "Permission" }, Ui.Run(() => Ui.Click(main, "toolpaidout")));
                 Assert.Equal(new[] { "User Right" }, Ui.Run(() => Ui.Click(main, "tooluserrole")));
+                Assert.Equal(new[] { "Permission" }, Ui.Run(() => Ui.Call(main, "toolcheckin_Click", null, EventArgs.Empty)));
+                Assert.Equal(new[] { "Permission" }, Ui.Run(() => Ui.Call(main, "toolcheckout_Click", null, EventArgs.Empty)));
                 Ui.Sql("insert into POS_USER_RIGHTS(UID,Rights,Module,Operation) values('CLERK2','PE','F','AD')");
                 Assert.Equal(new[] { "Paidout Entry" }, Ui.Run(() => Ui.Click(main, "toolpaidout")));
                 Assert.Equal(new[] { "Permission" }, Ui.Run(() => Ui.Click(main, "mnuReceiptEntry")));
@@ -85,6 +87,13 @@ namespace FrontOffice.Tests
                 if (opened.Count == 0 || opened.Contains("Error")) failed.Add(item.Name + "/" + item.Text);
             }
             Assert.Empty(failed);
+            Ui.Click(main, "mnuCheckin");
+            Form checkin = main.ActiveMdiChild;
+            TextBox name = Ui.Field<TextBox>(checkin, "txtguestname");
+            Message copy = Message.Create(name.Handle, 0x100, (IntPtr)Keys.C, IntPtr.Zero);
+            List<string> copied = Ui.Run(() => Ui.Call(name, "ProcessCmdKey", copy, Keys.Control | Keys.C));
+            checkin.Close();
+            Assert.Empty(copied);
         }
 
         static IEnumerable<ToolStripMenuItem> Items(ToolStripItemCollection items)
@@ -110,6 +119,16 @@ namespace FrontOffice.Tests
                 Assert.Contains("GL" + i, start.grdguest.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
             }
             Ui.Sql("update FO_Checkin_Detail set Status='O' where GR_No like 'GL%'");
+            start.Close();
+            try
+            {
+                foreach (string entry in entries)
+                    Ui.Run(() => Ui.Click(main, entry));
+            }
+            finally
+            {
+                new frmStart { MdiParent = main }.Show();
+            }
         }
 
         [Fact]
