@@ -8,7 +8,7 @@ dotnet build stubs/SqlServer/SqlServer.csproj -c Release -v q -nologo
 dotnet build stubs/WhatsApp/WhatsApp.csproj -c Release -v q -nologo
 dotnet build tests/FrontOffice.Tests/FrontOffice.Tests.csproj -v q -nologo
 work=$(mktemp -d)
-dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll 14331 "$work/fo.db" 002_FrontOffice/db/schema.sql 002_FrontOffice/db/setup.sql > "$work/server.log" 2>&1 &
+dotnet stubs/SqlServer/bin/Release/net10.0/SqlServer.dll 14331 "$work/fo.db" FrontOffice/db/schema.sql FrontOffice/db/setup.sql > "$work/server.log" 2>&1 &
 server=$!
 export WHATSAPP_DIR="$work/whatsapp"
 dotnet stubs/WhatsApp/bin/Release/net10.0/WhatsApp.dll 14341 "$WHATSAPP_DIR" > "$work/whatsapp.log" 2>&1 &
