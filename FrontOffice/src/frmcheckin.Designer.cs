@@ -16,7 +16,7 @@ namespace FrontOffice
             this.components = new System.ComponentModel.Container();
             this.label1 = new System.Windows.Forms.Label();
             this.txtRegNo = new System.Windows.Forms.TextBox();
-            this.btncomphelp = new System.Windows.Forms.Button();
+            this.btnreghelp = new System.Windows.Forms.Button();
             this.label43 = new System.Windows.Forms.Label();
             this.txtReservationNo = new System.Windows.Forms.TextBox();
             this.btnreshelp = new System.Windows.Forms.Button();
@@ -170,14 +170,14 @@ namespace FrontOffice
             this.txtRegNo.Size = new System.Drawing.Size(110, 22);
             this.txtRegNo.TabIndex = 0;
             // 
-            // btncomphelp
+            // btnreghelp
             // 
-            this.btncomphelp.Location = new System.Drawing.Point(217, 20);
-            this.btncomphelp.Name = "btncomphelp";
-            this.btncomphelp.Size = new System.Drawing.Size(28, 22);
-            this.btncomphelp.TabIndex = 1;
-            this.btncomphelp.Text = "...";
-            this.btncomphelp.Click += new System.EventHandler(this.btncomphelp_Click);
+            this.btnreghelp.Location = new System.Drawing.Point(217, 20);
+            this.btnreghelp.Name = "btnreghelp";
+            this.btnreghelp.Size = new System.Drawing.Size(28, 22);
+            this.btnreghelp.TabIndex = 1;
+            this.btnreghelp.Text = "...";
+            this.btnreghelp.Click += new System.EventHandler(this.btnreghelp_Click);
             // 
             // label43
             // 
@@ -983,7 +983,7 @@ namespace FrontOffice
             this.optcompany.Size = new System.Drawing.Size(90, 20);
             this.optcompany.TabIndex = 59;
             this.optcompany.Text = "Company";
-            this.optcompany.CheckedChanged += new System.EventHandler(this.opcompany_CheckedChanged);
+            this.optcompany.CheckedChanged += new System.EventHandler(this.optcompany_CheckedChanged);
             // 
             // lblcap
             // 
@@ -1044,7 +1044,7 @@ namespace FrontOffice
             // 
             this.groupBox1.Controls.Add(this.label1);
             this.groupBox1.Controls.Add(this.txtRegNo);
-            this.groupBox1.Controls.Add(this.btncomphelp);
+            this.groupBox1.Controls.Add(this.btnreghelp);
             this.groupBox1.Controls.Add(this.label43);
             this.groupBox1.Controls.Add(this.txtReservationNo);
             this.groupBox1.Controls.Add(this.btnreshelp);

@@ -77,7 +77,7 @@ namespace FrontOffice
         private System.Windows.Forms.Button btnClose;
         private System.Windows.Forms.Button btnok;
         private System.Windows.Forms.Button btnClear;
-        private System.Windows.Forms.Button btncomphelp;
+        private System.Windows.Forms.Button btnreghelp;
         private System.Windows.Forms.ComboBox cbosex;
         private System.Windows.Forms.Label label41;
         private System.Windows.Forms.Button btnguesthelp;
@@ -147,7 +147,7 @@ namespace FrontOffice
         private System.Windows.Forms.ComboBox cboFolio;
         private System.Windows.Forms.ToolTip toolTip1;
 
-        bool auroGuestCode = false;
+        bool autoGuestCode = false;
         bool addressmandatory = false; 
         bool citymandatory = false;
         bool statemandatory = false;
@@ -662,7 +662,7 @@ namespace FrontOffice
 
         private void fetchguestcode()
         {
-            if (auroGuestCode)
+            if (autoGuestCode)
             {
                 
             }

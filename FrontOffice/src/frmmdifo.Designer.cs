@@ -54,7 +54,7 @@ namespace FrontOffice
             this.mnuReceiptEntry = new System.Windows.Forms.ToolStripMenuItem();
             this.toolpaidout = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuTransactionPosting = new System.Windows.Forms.ToolStripMenuItem();
-            this.updateInformationToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.transferRoomToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.tooltransfertransaction = new System.Windows.Forms.ToolStripMenuItem();
             this.roomSplitToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolcancelcheckin = new System.Windows.Forms.ToolStripMenuItem();
@@ -83,11 +83,11 @@ namespace FrontOffice
             this.toolcformprint = new System.Windows.Forms.ToolStripMenuItem();
             this.tooltransactionprint = new System.Windows.Forms.ToolStripMenuItem();
             this.toolreservationreport = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.reservationRegisterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkinCheckoutReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.checkinCheckoutChecklistToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.roomStatusReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.policeRegisterToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.policeRegisterToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.inhouseGuestReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.periodicCheckinCheckoutReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.auditReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -114,7 +114,7 @@ namespace FrontOffice
             this.cancelledTransactionReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.transactionModificationReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolreceiptmodificationreport = new System.Windows.Forms.ToolStripMenuItem();
-            this.trnaferredRoomReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.transferredRoomReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolcancelledcheckin = new System.Windows.Forms.ToolStripMenuItem();
             this.guestReportToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.windowsMenu = new System.Windows.Forms.ToolStripMenuItem();
@@ -339,7 +339,7 @@ namespace FrontOffice
             this.toolpaidout,
             this.mnuTransactionPosting,
             this.detailToolStripMenuItem,
-            this.updateInformationToolStripMenuItem,
+            this.transferRoomToolStripMenuItem,
             this.tooltransfertransaction,
             this.roomSplitToolStripMenuItem,
             this.toolcancelcheckin,
@@ -424,13 +424,13 @@ namespace FrontOffice
             this.detailToolStripMenuItem.Text = "Transaction Posting Detail";
             this.detailToolStripMenuItem.Click += new System.EventHandler(this.detailToolStripMenuItem_Click);
             // 
-            // updateInformationToolStripMenuItem
+            // transferRoomToolStripMenuItem
             // 
-            this.updateInformationToolStripMenuItem.Name = "updateInformationToolStripMenuItem";
-            this.updateInformationToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F5)));
-            this.updateInformationToolStripMenuItem.Size = new System.Drawing.Size(400, 26);
-            this.updateInformationToolStripMenuItem.Text = "Transfer Room";
-            this.updateInformationToolStripMenuItem.Click += new System.EventHandler(this.updateInformationToolStripMenuItem_Click);
+            this.transferRoomToolStripMenuItem.Name = "transferRoomToolStripMenuItem";
+            this.transferRoomToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)((System.Windows.Forms.Keys.Control | System.Windows.Forms.Keys.F5)));
+            this.transferRoomToolStripMenuItem.Size = new System.Drawing.Size(400, 26);
+            this.transferRoomToolStripMenuItem.Text = "Transfer Room";
+            this.transferRoomToolStripMenuItem.Click += new System.EventHandler(this.transferRoomToolStripMenuItem_Click);
             // 
             // tooltransfertransaction
             // 
@@ -672,24 +672,24 @@ namespace FrontOffice
             // toolreservationreport
             // 
             this.toolreservationreport.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem1});
+            this.reservationRegisterToolStripMenuItem});
             this.toolreservationreport.Name = "toolreservationreport";
             this.toolreservationreport.Size = new System.Drawing.Size(259, 26);
             this.toolreservationreport.Text = "Reservation Report";
             // 
-            // toolStripMenuItem1
+            // reservationRegisterToolStripMenuItem
             // 
-            this.toolStripMenuItem1.Name = "toolStripMenuItem1";
-            this.toolStripMenuItem1.Size = new System.Drawing.Size(227, 26);
-            this.toolStripMenuItem1.Text = "Reservation Register";
-            this.toolStripMenuItem1.Click += new System.EventHandler(this.toolStripMenuItem1_Click);
+            this.reservationRegisterToolStripMenuItem.Name = "reservationRegisterToolStripMenuItem";
+            this.reservationRegisterToolStripMenuItem.Size = new System.Drawing.Size(227, 26);
+            this.reservationRegisterToolStripMenuItem.Text = "Reservation Register";
+            this.reservationRegisterToolStripMenuItem.Click += new System.EventHandler(this.reservationRegisterToolStripMenuItem_Click);
             // 
             // checkinCheckoutReportToolStripMenuItem
             // 
             this.checkinCheckoutReportToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.checkinCheckoutChecklistToolStripMenuItem,
             this.roomStatusReportToolStripMenuItem,
-            this.policeRegisterToolStripMenuItem1,
+            this.policeRegisterToolStripMenuItem,
             this.inhouseGuestReportToolStripMenuItem,
             this.periodicCheckinCheckoutReportToolStripMenuItem});
             this.checkinCheckoutReportToolStripMenuItem.Name = "checkinCheckoutReportToolStripMenuItem";
@@ -710,12 +710,12 @@ namespace FrontOffice
             this.roomStatusReportToolStripMenuItem.Text = "Room Status Report";
             this.roomStatusReportToolStripMenuItem.Click += new System.EventHandler(this.roomStatusReportToolStripMenuItem_Click);
             // 
-            // policeRegisterToolStripMenuItem1
+            // policeRegisterToolStripMenuItem
             // 
-            this.policeRegisterToolStripMenuItem1.Name = "policeRegisterToolStripMenuItem1";
-            this.policeRegisterToolStripMenuItem1.Size = new System.Drawing.Size(324, 26);
-            this.policeRegisterToolStripMenuItem1.Text = "Police Register";
-            this.policeRegisterToolStripMenuItem1.Click += new System.EventHandler(this.policeRegisterToolStripMenuItem1_Click);
+            this.policeRegisterToolStripMenuItem.Name = "policeRegisterToolStripMenuItem";
+            this.policeRegisterToolStripMenuItem.Size = new System.Drawing.Size(324, 26);
+            this.policeRegisterToolStripMenuItem.Text = "Police Register";
+            this.policeRegisterToolStripMenuItem.Click += new System.EventHandler(this.policeRegisterToolStripMenuItem_Click);
             // 
             // inhouseGuestReportToolStripMenuItem
             // 
@@ -897,7 +897,7 @@ namespace FrontOffice
             this.cancelledTransactionReportToolStripMenuItem,
             this.transactionModificationReportToolStripMenuItem,
             this.toolreceiptmodificationreport,
-            this.trnaferredRoomReportToolStripMenuItem,
+            this.transferredRoomReportToolStripMenuItem,
             this.toolcancelledcheckin});
             this.mISReportToolStripMenuItem.Name = "mISReportToolStripMenuItem";
             this.mISReportToolStripMenuItem.Size = new System.Drawing.Size(259, 26);
@@ -938,12 +938,12 @@ namespace FrontOffice
             this.toolreceiptmodificationreport.Text = "Receipt Modification Report";
             this.toolreceiptmodificationreport.Click += new System.EventHandler(this.toolreceiptmodificationreport_Click);
             // 
-            // trnaferredRoomReportToolStripMenuItem
+            // transferredRoomReportToolStripMenuItem
             // 
-            this.trnaferredRoomReportToolStripMenuItem.Name = "trnaferredRoomReportToolStripMenuItem";
-            this.trnaferredRoomReportToolStripMenuItem.Size = new System.Drawing.Size(305, 26);
-            this.trnaferredRoomReportToolStripMenuItem.Text = "Transfer Room Report";
-            this.trnaferredRoomReportToolStripMenuItem.Click += new System.EventHandler(this.trnaferredRoomReportToolStripMenuItem_Click);
+            this.transferredRoomReportToolStripMenuItem.Name = "transferredRoomReportToolStripMenuItem";
+            this.transferredRoomReportToolStripMenuItem.Size = new System.Drawing.Size(305, 26);
+            this.transferredRoomReportToolStripMenuItem.Text = "Transfer Room Report";
+            this.transferredRoomReportToolStripMenuItem.Click += new System.EventHandler(this.transferredRoomReportToolStripMenuItem_Click);
             // 
             // toolcancelledcheckin
             // 
@@ -1105,7 +1105,7 @@ namespace FrontOffice
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel3;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel7;
-        private System.Windows.Forms.ToolStripMenuItem updateInformationToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem transferRoomToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem documentPrintToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem billReprintToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem inhouseGuestDetailToolStripMenuItem;
@@ -1122,10 +1122,10 @@ namespace FrontOffice
         private System.Windows.Forms.ToolStripMenuItem cancelledTransactionReportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem transactionModificationReportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem roomStatusReportToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem policeRegisterToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem policeRegisterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem billRegisterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem roomOccupancyAnalysisToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem trnaferredRoomReportToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem transferredRoomReportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem companyWiseSaleReportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem statisticsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolcancelcheckin;
@@ -1138,7 +1138,7 @@ namespace FrontOffice
         private System.Windows.Forms.ToolStripMenuItem tariffDifferenceReportToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem checkInPrintToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolreservationreport;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem reservationRegisterToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tooltransactionchecklist;
         private System.Windows.Forms.ToolStripMenuItem receiptReprintToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem tooltransfertransaction;

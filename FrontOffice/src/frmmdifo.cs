@@ -453,7 +453,7 @@ namespace FrontOffice
               rm.Show();
           }
 
-          private void updateInformationToolStripMenuItem_Click(object sender, EventArgs e)
+          private void transferRoomToolStripMenuItem_Click(object sender, EventArgs e)
           {
 
               if (global.objmain.GetUserAdmin() == "ASAPPOS")
@@ -522,7 +522,7 @@ namespace FrontOffice
               rm.ShowDialog();
           }
 
-          private void policeRegisterToolStripMenuItem1_Click(object sender, EventArgs e)
+          private void policeRegisterToolStripMenuItem_Click(object sender, EventArgs e)
           {
               FrontOffice.Report.frmPoliceRegister rm = new FrontOffice.Report.frmPoliceRegister();
               rm.ShowDialog();
@@ -559,7 +559,7 @@ namespace FrontOffice
               rm.ShowDialog();
           }
 
-          private void trnaferredRoomReportToolStripMenuItem_Click(object sender, EventArgs e)
+          private void transferredRoomReportToolStripMenuItem_Click(object sender, EventArgs e)
           {
               global.reportflag = "TR";
               FrontOffice.Report.frmmiscreport rm = new FrontOffice.Report.frmmiscreport();
@@ -850,7 +850,7 @@ namespace FrontOffice
               rm.ShowDialog();
           }
 
-          private void toolStripMenuItem1_Click(object sender, EventArgs e)
+          private void reservationRegisterToolStripMenuItem_Click(object sender, EventArgs e)
           {
               FrontOffice.Report.frmregistrationregister rm = new FrontOffice.Report.frmregistrationregister();
               rm.ShowDialog();

@@ -26,7 +26,7 @@ namespace FrontOffice
         {
             InitializeComponent();
         }
-        public string billgormat= "";
+        public string billformat= "";
         public string regno = "";
         public string billnos = "";
         public bool bolwhatsapp = false;
@@ -368,43 +368,43 @@ namespace FrontOffice
                 }
             }
             global.printheads = global.printheads.TrimEnd(',');
-            if (billgormat == "1")
+            if (billformat == "1")
             {
                 billprint objform1 = new billprint();
                 bool bol = objform1.PrintBillFormat1(regno, billnos, false);
                
             }
-            else if (billgormat == "2")
+            else if (billformat == "2")
             {
                 billprint objform1 = new billprint();
                 bool bol = objform1.PrintBillFormat2(regno, billnos, false);
 
             }
-            else if (billgormat == "3")
+            else if (billformat == "3")
             {
                 billprint objform1 = new billprint();
                 bool bol = objform1.PrintBillFormat3(regno, billnos, false);
 
             }
-            else if (billgormat == "4")
+            else if (billformat == "4")
             {
                 billprint objform1 = new billprint();
                 bool bol = objform1.PrintBillFormat4(regno, billnos, false);
                
             }
-            else if (billgormat == "5")
+            else if (billformat == "5")
             {
                 billprint objform1 = new billprint();
                 bool bol = objform1.PrintBillFormat5(regno, billnos, false);
                
             }
-            else if (billgormat == "6")
+            else if (billformat == "6")
             {
                 billprint objform1 = new billprint();
                 bool bol = objform1.PrintBillFormat6(regno, billnos, false);
                
             }
-            else if (billgormat == "7")
+            else if (billformat == "7")
             {
                 billprint objform1 = new billprint();
                 bool bol = objform1.PrintBillFormat7(regno, billnos, false);

@@ -100,7 +100,7 @@ namespace FrontOffice.Tests
             Assert.Equal("RES1", C<TextBox>(f, "txtReservationNo").Text);
             Assert.Equal("Asha Rao", C<TextBox>(f, "txtguestname").Text);
             Assert.Equal(new DateTime(2026, 4, 8), C<DateTimePicker>(f, "dtpdepdate").Value.Date);
-            Ui.Run(() => C<Button>(f, "btncomphelp").PerformClick(), h => h.BeginInvoke(new Action(() =>
+            Ui.Run(() => C<Button>(f, "btnreghelp").PerformClick(), h => h.BeginInvoke(new Action(() =>
             {
                 DataGridView regs = ((NetErpDll.frmHelp)h).grid;
                 regs.CurrentCell = regs.Rows.Cast<DataGridViewRow>().First(r => r.Cells[0].Value.ToString() == "R88").Cells[0];

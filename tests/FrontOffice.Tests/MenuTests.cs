@@ -65,7 +65,7 @@ namespace FrontOffice.Tests
         {
             var entries = new Dictionary<string, string> {
                 { "cancelledReceiptReportToolStripMenuItem", "CR" }, { "cancelledTransactionReportToolStripMenuItem", "CT" }, { "transactionModificationReportToolStripMenuItem", "TM" },
-                { "toolreceiptmodificationreport", "RM" }, { "trnaferredRoomReportToolStripMenuItem", "TR" }, { "receiptReportToolStripMenuItem", "RR" },
+                { "toolreceiptmodificationreport", "RM" }, { "transferredRoomReportToolStripMenuItem", "TR" }, { "receiptReportToolStripMenuItem", "RR" },
                 { "tariffDifferenceReportToolStripMenuItem", "TD" }, { "tooltransactionchecklist", "TC" }, { "pendingBillReportToolStripMenuItem", "PB" }, { "tooltransactionchecklistdetail", "TDS" } };
             foreach (var entry in entries)
             {
@@ -109,7 +109,7 @@ namespace FrontOffice.Tests
         public void GuestListReloadsAfterTransferAndOtherChanges()
         {
             frmStart start = (frmStart)Application.OpenForms["frmStart"];
-            string[] entries = { "updateInformationToolStripMenuItem", "roomSplitToolStripMenuItem", "toolcancelcheckin", "mergeCheckinToolStripMenuItem", "checkoutSingleRoomFromGroupCheckinToolStripMenuItem", "undoCheckoutToolStripMenuItem", "checkinupdate" };
+            string[] entries = { "transferRoomToolStripMenuItem", "roomSplitToolStripMenuItem", "toolcancelcheckin", "mergeCheckinToolStripMenuItem", "checkoutSingleRoomFromGroupCheckinToolStripMenuItem", "undoCheckoutToolStripMenuItem", "checkinupdate" };
             Ui.Sql("insert into POS_Guest(GuestName,Flag) values('List Guest','F')");
             string guest = Ui.Scalar("select max(ID) from POS_Guest");
             for (int i = 0; i < entries.Length; i++)

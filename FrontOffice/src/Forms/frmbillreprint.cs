@@ -30,7 +30,7 @@ namespace FrontOffice
             if (grdbills.CurrentRow == null)
                 return;
             frmprintBill pb = new frmprintBill();
-            pb.billgormat = global.ExecuteScalar("select bill_Format from FO_Config");
+            pb.billformat = global.ExecuteScalar("select bill_Format from FO_Config");
             pb.regno = grdbills.CurrentRow.Cells[0].FormattedValue.ToString();
             pb.billnos = grdbills.CurrentRow.Cells[1].FormattedValue.ToString();
             pb.bolwhatsapp = chkwhatsapp.Checked;

@@ -93,7 +93,7 @@ namespace FrontOffice
 
         }
 
-        private void btncomphelp_Click(object sender, EventArgs e)
+        private void btnreghelp_Click(object sender, EventArgs e)
         {
             ArrayList c = new ArrayList();
             c.Add("b.GR_No");
@@ -487,7 +487,7 @@ namespace FrontOffice
             lblcap.Text = "Phone";
         }
 
-        private void opcompany_CheckedChanged(object sender, EventArgs e)
+        private void optcompany_CheckedChanged(object sender, EventArgs e)
         {
             lblcap.Text = "Company";
         }
