@@ -85,8 +85,6 @@ namespace FrontOffice
                 string mealplan = "";
                 string adult = "";
                 double subtotal = 0;
-                double disp = 0;
-                double dispextra = 0;
                 double discount = 0, advance = 0, balance = 0, billamt = 0;
                 string phone = "";
                 // a.SN=1 and b.flag='F' limit this to the qualifying detail rows of the
@@ -271,12 +269,10 @@ namespace FrontOffice
 
 
 
-                ReportDocument rpt = new ReportDocument();
-                rpt = new FO_BILL_PRINT_FORMAT2();
+                ReportDocument rpt = new FO_BILL_PRINT_FORMAT2();
                 rpt.SetDataSource(dt1);
                 // For this layout, subreport 1 takes the property header and subreport 0 takes the
                 // charge and payment list.
-                string rpd = rpt.Subreports[1].Name;
                 rpt.Subreports[1].SetDataSource(dt3);
                 rpt.Subreports[0].SetDataSource(dt2);
                 // The bill is always written to Doc/fobill.PDF under the program folder. Any
@@ -389,8 +385,6 @@ namespace FrontOffice
                 string mealplan = "";
                 string adult = "";
                 double subtotal = 0;
-                double disp = 0;
-                double dispextra = 0;
                 double discount = 0, advance = 0, balance = 0, billamt = 0;
                 string phone = "";
                 DataSet ds1 = QueryDataset("select a.GuestID,b.GuestName,a.Meal_Plan,a.GR_No,a.Room_No,b.Address_Line1,b.Address_Line2,a.Adult,b.Phone,a.CompID,b.Nationality from FO_Checkin_Detail a,POS_Guest b where a.GuestID=b.ID and a.GR_No=@p0 and b.flag='F' and a.SN=1 ", "tbl", regno);
@@ -549,10 +543,8 @@ namespace FrontOffice
 
 
 
-                ReportDocument rpt = new ReportDocument();
-                rpt = new FO_BILL_PRINT_FORMAT3();
+                ReportDocument rpt = new FO_BILL_PRINT_FORMAT3();
                 rpt.SetDataSource(dt1);
-                string rpd = rpt.Subreports[1].Name;
                 rpt.Subreports[1].SetDataSource(dt3);
                 // For this layout, subreport 2 takes the raw payment rows, 1 the header and 0 the
                 // charge rows.
@@ -636,8 +628,6 @@ namespace FrontOffice
                 string mealplan = "";
                 string adult = "";
                 double subtotal = 0;
-                double disp = 0;
-                double dispextra = 0;
                 double discount = 0, advance = 0, balance = 0, billamt = 0;
                 string phone = "";
                 DataSet ds1 = QueryDataset("select a.GuestID,b.GuestName,a.Meal_Plan,a.GR_No,a.Room_No,b.Address_Line1,b.Address_Line2,a.Adult,b.Phone,a.CompID,b.Nationality from FO_Checkin_Detail a,POS_Guest b where a.GuestID=b.ID and a.GR_No=@p0 and b.flag='F' and a.SN=1 ", "tbl", regno);
@@ -826,10 +816,8 @@ namespace FrontOffice
 
 
 
-                ReportDocument rpt = new ReportDocument();
-                rpt = new FO_BILL_PRINT_FORMAT4();
+                ReportDocument rpt = new FO_BILL_PRINT_FORMAT4();
                 rpt.SetDataSource(dt1);
-                string rpd = rpt.Subreports[1].Name;
                 rpt.Subreports[1].SetDataSource(dt3);
                 rpt.Subreports[2].SetDataSource(dss.Tables[0]);
                 rpt.Subreports[0].SetDataSource(dt2);
@@ -913,8 +901,6 @@ namespace FrontOffice
                 string mealplan = "";
                 string adult = "";
                 double subtotal = 0;
-                double disp = 0;
-                double dispextra = 0;
                 double discount = 0, advance = 0, balance = 0, billamt = 0;
                 string phone = "";
                 DataSet ds1 = QueryDataset("select a.GuestID,b.GuestName,a.Meal_Plan,a.GR_No,a.Room_No,b.Address_Line1,b.Address_Line2,a.Adult,b.Phone,a.CompID,b.Nationality from FO_Checkin_Detail a,POS_Guest b where a.GuestID=b.ID and a.GR_No=@p0 and b.flag='F' and a.SN=1 ", "tbl", regno);
@@ -1095,10 +1081,8 @@ namespace FrontOffice
 
 
 
-                ReportDocument rpt = new ReportDocument();
-                rpt = new FO_BILL_PRINT_FORMAT5();
+                ReportDocument rpt = new FO_BILL_PRINT_FORMAT5();
                 rpt.SetDataSource(dt1);
-                string rpd = rpt.Subreports[1].Name;
                 rpt.Subreports[1].SetDataSource(dt3);
                 rpt.Subreports[2].SetDataSource(dss.Tables[0]);
                 rpt.Subreports[0].SetDataSource(dt2);
@@ -1194,8 +1178,6 @@ namespace FrontOffice
                  string mealplan = "";
                  string adult = "";
                  double subtotal = 0;
-                 double disp = 0;
-                 double dispextra = 0;
                  double discount = 0, advance = 0, balance = 0, billamt = 0;
                  string phone = "";
                  DataSet ds1 = QueryDataset("select a.GuestID,b.GuestName,a.Meal_Plan,a.GR_No,a.Room_No,b.Address_Line1,b.Address_Line2,a.Adult,b.Phone,a.CompID,b.Nationality from FO_Checkin_Detail a,POS_Guest b where a.GuestID=b.ID and a.GR_No=@p0 and b.flag='F' and a.SN=1 ", "tbl", regno);
@@ -1377,10 +1359,8 @@ namespace FrontOffice
 
 
 
-                 ReportDocument rpt = new ReportDocument();
-                 rpt = new FO_BILL_PRINT_FORMAT6();
+                 ReportDocument rpt = new FO_BILL_PRINT_FORMAT6();
                  rpt.SetDataSource(dt1);
-                 string rpd = rpt.Subreports[1].Name;
                  rpt.Subreports[1].SetDataSource(dt3);
                  rpt.Subreports[2].SetDataSource(dss.Tables[0]);
                  rpt.Subreports[0].SetDataSource(dt2);
@@ -1463,8 +1443,6 @@ namespace FrontOffice
                  string mealplan = "";
                  string adult = "";
                  double subtotal = 0;
-                 double disp = 0;
-                 double dispextra = 0;
                  double discount = 0, advance = 0, balance = 0, billamt = 0;
                  string phone = "";
                  DataSet ds1 = QueryDataset("select a.GuestID,b.GuestName,a.Meal_Plan,a.GR_No,a.Room_No,b.Address_Line1,b.Address_Line2,a.Adult,b.Phone,a.CompID,b.Nationality,b.Title from FO_Checkin_Detail a,POS_Guest b where a.GuestID=b.ID and a.GR_No=@p0 and b.flag='F' and a.SN=1 ", "tbl", regno);
@@ -1666,12 +1644,10 @@ namespace FrontOffice
 
 
 
-                 ReportDocument rpt = new ReportDocument();
-                 rpt = new FO_BILL_PRINT_FORMAT7();
+                 ReportDocument rpt = new FO_BILL_PRINT_FORMAT7();
                  rpt.SetDataSource(dt1);
                  // For this layout, subreport 0 takes the charges, 1 the header, 2 the pax names,
                  // 3 the payments and 4 the tax summary.
-                 string rpd = rpt.Subreports[0].Name;
                  rpt.Subreports[1].SetDataSource(dt3);
                  rpt.Subreports[3].SetDataSource(dss.Tables[0]);
                  rpt.Subreports[0].SetDataSource(dt2);
@@ -1796,8 +1772,6 @@ namespace FrontOffice
                 string mealplan = "";
                 string adult = "";
                 double subtotal = 0;
-                double disp = 0;
-                double dispextra = 0;
                 double discount = 0,advance=0,balance=0,billamt=0;
                 string phone = "";
                 // This query joins the two address lines with a space in SQL. The other formats
@@ -2003,13 +1977,11 @@ namespace FrontOffice
 
 
 
-                ReportDocument rpt = new ReportDocument();
-                rpt = new FO_BILL_PRINT_FORMAT1();
+                ReportDocument rpt = new FO_BILL_PRINT_FORMAT1();
                 rpt.SetDataSource(dt1);
                 // For this layout, subreport 3 takes the tax summary, 1 the property header, 2 the
                 // payments and 0 the charge lines. The indexes have to follow the order of
                 // subreports inside the FORMAT1 report.
-                string rpd = rpt.Subreports[2].Name;
                 rpt.Subreports[3].SetDataSource(dt4);
                 rpt.Subreports[1].SetDataSource(dt3);
                 rpt.Subreports[2].SetDataSource(dss.Tables[0]);
@@ -2032,22 +2004,15 @@ namespace FrontOffice
 
         DataSet QueryDataset(string query, string table, params object[] values)
         {
-            try
-            {
-                SqlCommand cmd = new SqlCommand(query, global.conn);
-                for (int k = 0; k < values.Length; k++)
-                    cmd.Parameters.AddWithValue("@p" + k, values[k] ?? DBNull.Value);
-                SqlDataAdapter adapter = new SqlDataAdapter(cmd);
-                DataSet result = new DataSet();
-                // The table name only labels the filled table; every caller reads the result back
-                // through Tables[0].
-                adapter.Fill(result, table);
-                return result;
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            SqlCommand cmd = new SqlCommand(query, global.conn);
+            for (int k = 0; k < values.Length; k++)
+                cmd.Parameters.AddWithValue("@p" + k, values[k] ?? DBNull.Value);
+            SqlDataAdapter adapter = new SqlDataAdapter(cmd);
+            DataSet result = new DataSet();
+            // The table name only labels the filled table; every caller reads the result back
+            // through Tables[0].
+            adapter.Fill(result, table);
+            return result;
         }
 
 

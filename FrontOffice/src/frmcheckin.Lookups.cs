@@ -40,7 +40,7 @@ namespace FrontOffice
             ds = getdatasetbyvalue("select * from FO_Block_Room where Room_No=@RoomNo and From_Date<='" + global.AppDate.ToString("yyyy/MM/dd") + "' and To_Date>='" + global.AppDate.ToString("yyyy/MM/dd") + "'", "@RoomNo", roomno);
             foreach (DataRow rw in ds.Tables[0].Rows)
             {
-                iTrue = true; ;
+                iTrue = true;
             }
             return iTrue;
         }
@@ -764,8 +764,7 @@ namespace FrontOffice
         /// </summary>
         private void bindvisitpurpose()
         {
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("Select ID,Description from POS_Online_Mst where FLAG='VP'", "Tbl");
+            DataSet ds = global.GetDataset("Select ID,Description from POS_Online_Mst where FLAG='VP'", "Tbl");
             cboVisitPurpose.DisplayMember = "Description";
             cboVisitPurpose.ValueMember = "ID";
             cboVisitPurpose.DataSource = ds.Tables[0];

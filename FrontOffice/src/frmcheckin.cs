@@ -200,7 +200,7 @@ namespace FrontOffice
         private void bindCityCombo()
         {
 
-            DataSet ds = new DataSet();
+            DataSet ds;
                 
                     // The test is on the combo's text, but the filter uses SelectedValue. Typed
                     // text that matches no state leaves SelectedValue null, and ToString() then
@@ -221,8 +221,7 @@ namespace FrontOffice
         private void bindStateCombo()
         {
 
-            DataSet ds = new DataSet();            
-            ds = global.GetDataset("select ID,State from POS_GEOGRAPHY where Flag='S' order by state", "Tbl");
+            DataSet ds = global.GetDataset("select ID,State from POS_GEOGRAPHY where Flag='S' order by state", "Tbl");
 
             this.cboState.DataSource = ds.Tables[0];
             this.cboState.DisplayMember = "State";
@@ -233,8 +232,7 @@ namespace FrontOffice
         private void bindCountryCombo()
         {
 
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("select ID,Country from POS_GEOGRAPHY where Flag='C' order by Country", "Tbl");
+            DataSet ds = global.GetDataset("select ID,Country from POS_GEOGRAPHY where Flag='C' order by Country", "Tbl");
 
             this.cbocountry.DataSource = ds.Tables[0];
             this.cbocountry.DisplayMember = "Country";
@@ -245,8 +243,7 @@ namespace FrontOffice
         private void bindNationalityCombo()
         {
 
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("select ID,Nationality from POS_GEOGRAPHY where Flag='N' order by Nationality", "Tbl");
+            DataSet ds = global.GetDataset("select ID,Nationality from POS_GEOGRAPHY where Flag='N' order by Nationality", "Tbl");
 
             this.cboNationality.DataSource = ds.Tables[0];
             this.cboNationality.DisplayMember = "Nationality";
@@ -257,8 +254,7 @@ namespace FrontOffice
         private void bindSettlementCombo()
         {
 
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("select ID,SETT_DESC from POS_SETTLEMENT_MST where Status='A'  and Sett_Typ<>'S' order by SETT_DESC", "Tbl");
+            DataSet ds = global.GetDataset("select ID,SETT_DESC from POS_SETTLEMENT_MST where Status='A'  and Sett_Typ<>'S' order by SETT_DESC", "Tbl");
 
             this.cboSettlement.DataSource = ds.Tables[0];
             this.cboSettlement.DisplayMember = "SETT_DESC";
@@ -276,7 +272,7 @@ namespace FrontOffice
             // panel1 and the two extra buttons. Buttons of a different size get it stretched or
             // tiled according to their BackgroundImageLayout.
             Bitmap btnImage1 = new Bitmap(btnClose.Width, btnClose.Height);
-            using (Graphics g = Graphics.FromImage(btnImage1) as Graphics)
+            using (Graphics g = Graphics.FromImage(btnImage1))
             {
                 Rectangle ButtonImageRectangle = new Rectangle(0, 0, btnImage1.Width, btnImage1.Height);
                 using (LinearGradientBrush linearGradientBrush1 = new LinearGradientBrush(ButtonImageRectangle, global.objmain.Get_btnbackcolor1(), global.objmain.Get_btnbackcolor2(), LinearGradientMode.Vertical))
@@ -300,7 +296,7 @@ namespace FrontOffice
             // btnClose gets its own red gradient. It is assigned after the loop, so it overrides
             // the shared image it received there as a member of panel1.
             Bitmap btnImage = new Bitmap(btnClose.Width, btnClose.Height);
-            using (Graphics g = Graphics.FromImage(btnImage) as Graphics)
+            using (Graphics g = Graphics.FromImage(btnImage))
             {
                 Rectangle ButtonImageRectangle = new Rectangle(0, 0, btnImage.Width, btnImage.Height);
                 using (LinearGradientBrush linearGradientBrush = new LinearGradientBrush(ButtonImageRectangle, Color.Red, Color.DarkRed, LinearGradientMode.Vertical))
@@ -316,8 +312,7 @@ namespace FrontOffice
         }
         private void bindcompanymaster()
         {
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("Select ID,Name from FO_Company_Master where  Status='A' order by Name", "Tbl");
+            DataSet ds = global.GetDataset("Select ID,Name from FO_Company_Master where  Status='A' order by Name", "Tbl");
             // Display and value members are set before DataSource, so the combo binds once with
             // the right columns.
             cbocompanyName.DisplayMember = "Name";
@@ -333,8 +328,7 @@ namespace FrontOffice
 
         private void bindagentcombo()
         {
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("Select Code,Name from FO_Agent_MST where  Status='A'", "Tbl");
+            DataSet ds = global.GetDataset("Select Code,Name from FO_Agent_MST where  Status='A'", "Tbl");
             cborefname.DisplayMember = "Name";
             cborefname.ValueMember = "Code";
             cborefname.DataSource = ds.Tables[0];
@@ -345,8 +339,7 @@ namespace FrontOffice
         
         private void bindtaxstructurecombo()
         {
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("Select ID,TaxStruName from POS_TAXSTRU where Modules='F' and Status='A' ", "Tbl");
+            DataSet ds = global.GetDataset("Select ID,TaxStruName from POS_TAXSTRU where Modules='F' and Status='A' ", "Tbl");
             cbotaxtemplate.DataSource = ds.Tables[0];
             cbotaxtemplate.DisplayMember = "TaxStruName";
             cbotaxtemplate.ValueMember = "ID";
@@ -557,8 +550,7 @@ namespace FrontOffice
 
         private void bindtitle()
         {
-            DataSet ds = new DataSet();
-            ds = global.GetDataset("Select ID,Description from POS_Online_Mst where FLAG='TL'", "Tbl");
+            DataSet ds = global.GetDataset("Select ID,Description from POS_Online_Mst where FLAG='TL'", "Tbl");
             cboTitle.DisplayMember = "Description";
             cboTitle.ValueMember = "ID";
             cboTitle.DataSource = ds.Tables[0];

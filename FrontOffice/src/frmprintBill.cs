@@ -35,7 +35,7 @@ namespace FrontOffice
             DataSet ds = global.GetDataset("select Name From FO_Transaction_Head_Mst where Status='A' ", "tbl");
                     foreach (DataRow theRow in ds.Tables[0].Rows)
                     {
-                        grd.Rows.Add(new string[] { theRow["Name"].ToString(), Convert.ToBoolean(true).ToString() });
+                        grd.Rows.Add(new string[] { theRow["Name"].ToString(), true.ToString() });
                   }
         }
 
@@ -371,43 +371,43 @@ namespace FrontOffice
             if (billformat == "1")
             {
                 billprint objform1 = new billprint();
-                bool bol = objform1.PrintBillFormat1(regno, billnos, false);
+                objform1.PrintBillFormat1(regno, billnos, false);
                
             }
             else if (billformat == "2")
             {
                 billprint objform1 = new billprint();
-                bool bol = objform1.PrintBillFormat2(regno, billnos, false);
+                objform1.PrintBillFormat2(regno, billnos, false);
 
             }
             else if (billformat == "3")
             {
                 billprint objform1 = new billprint();
-                bool bol = objform1.PrintBillFormat3(regno, billnos, false);
+                objform1.PrintBillFormat3(regno, billnos, false);
 
             }
             else if (billformat == "4")
             {
                 billprint objform1 = new billprint();
-                bool bol = objform1.PrintBillFormat4(regno, billnos, false);
+                objform1.PrintBillFormat4(regno, billnos, false);
                
             }
             else if (billformat == "5")
             {
                 billprint objform1 = new billprint();
-                bool bol = objform1.PrintBillFormat5(regno, billnos, false);
+                objform1.PrintBillFormat5(regno, billnos, false);
                
             }
             else if (billformat == "6")
             {
                 billprint objform1 = new billprint();
-                bool bol = objform1.PrintBillFormat6(regno, billnos, false);
+                objform1.PrintBillFormat6(regno, billnos, false);
                
             }
             else if (billformat == "7")
             {
                 billprint objform1 = new billprint();
-                bool bol = objform1.PrintBillFormat7(regno, billnos, false);
+                objform1.PrintBillFormat7(regno, billnos, false);
 
             }
             bool smsauth = false;
