@@ -170,7 +170,7 @@ namespace FrontOffice
         string defaulttaxtemplate = "";
         string deptime = "";
         string defaultratetype = "";
-        public System.Data.DataTable dtadroom = global.dtadrrom();
+        public System.Data.DataTable dtadroom = global.dtadroom();
         public System.Data.DataTable dtadpax = global.dtadpax();
         public string existing = "n";
         string editmode = "n";
@@ -403,10 +403,9 @@ namespace FrontOffice
                 
                 // Shared room and extra-pax tables are recreated per form load, separate from this
                 // form's own dtadroom/dtadpax fields.
-                global.dtaddrooms = global.dtadrrom();
+                global.dtaddrooms = global.dtadroom();
                 global.dtadpaxes = global.dtadpax();
 
-                DataSet ds= new  DataSet();
                 DataSet ds1 = global.GetDataset("select * from FO_Config", "conf");
                 // FO_Config is expected to hold one row. If there are several, the last row's
                 // values win. If there are none, every default stays empty and every mandatory
@@ -468,7 +467,7 @@ namespace FrontOffice
                 // Departure defaults to one day after the application date, e.g. arrival on the
                 // 10th gives departure on the 11th.
                 dtparrdate.Value = global.AppDate;
-                dtpdepdate.Value = Convert.ToDateTime(dtparrdate.Value).AddDays(1);
+                dtpdepdate.Value = dtparrdate.Value.AddDays(1);
                 
                 // Dep_Time must parse as a date/time. Only its time part matters to the time
                 // picker. A non-parsable value throws, and the catch below reports it.
@@ -724,12 +723,12 @@ namespace FrontOffice
 
             return dbvalue;
         }
-        private string findcity(string compcode)
+        private string findcity(string cityid)
         {
             String dbvalue = "";
             // Looks up by ID within city rows only (Flag 'T'). An unmatched ID gives an empty
             // string.
-            DataSet ds = global.GetDataset("select City from POS_Geography where ID='" + sqltext(compcode) + "' and Flag='T' ", "city");
+            DataSet ds = global.GetDataset("select City from POS_Geography where ID='" + sqltext(cityid) + "' and Flag='T' ", "city");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 dbvalue = dr["city"].ToString();
@@ -737,12 +736,12 @@ namespace FrontOffice
 
             return dbvalue;
         }
-        private string findnationality(string compcode)
+        private string findnationality(string nationalityid)
         {
             String dbvalue = "";
             // The same lookup pattern restricted to nationality rows (Flag 'N'). The result is
             // empty when nothing matches.
-            DataSet ds = global.GetDataset("select Nationality from POS_Geography where ID='" + sqltext(compcode) + "' and Flag='N' ", "city");
+            DataSet ds = global.GetDataset("select Nationality from POS_Geography where ID='" + sqltext(nationalityid) + "' and Flag='N' ", "city");
             foreach (DataRow dr in ds.Tables[0].Rows)
             {
                 dbvalue = dr["Nationality"].ToString();

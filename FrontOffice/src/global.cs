@@ -20,7 +20,7 @@ namespace FrontOffice
         public static string reportflag = "";
         public static string printheads = "";
         public static cformclass CFORM = new cformclass();
-        public static DataTable dtaddrooms = dtadrrom();
+        public static DataTable dtaddrooms = dtadroom();
         public static DataTable dtadpaxes = dtadpax();
 
         /// <summary>The C-form (foreign guest) details of a check-in.</summary>
@@ -93,7 +93,7 @@ namespace FrontOffice
                 form.Height = objmain.Get_Mdi_Height();
         }
 
-        public static DataTable dtadrrom()
+        public static DataTable dtadroom()
         {
             return Table("adroom", "Room_No", "Title", "Name", "address", "nationality", "mealplan", "adult", "minor", "tariff", "taxstru", "extrabed", "lddisc");
         }
